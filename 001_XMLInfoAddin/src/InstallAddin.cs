@@ -1,0 +1,84 @@
+using System;
+using System.Xml;
+using System.Xml.Linq;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.ComponentModel;
+using System.Collections;
+using System.Configuration;
+using System.Configuration.Install;
+using XMLInfoAddin.Properties;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace XMLInfoAddin
+{
+    /// <summary>
+    /// Marked for the installer tool so Install and Uninstall run with the setup, reading
+    /// parameters such as AssemblyPath from the install context.
+    /// </summary>
+    [RunInstaller(true)]
+    class InstallAddin : System.Configuration.Install.Installer
+    {
+        public override void Install(System.Collections.IDictionary stateSaver)
+        {
+            base.Install(stateSaver);
+ 
+            XDocument addinXml = null;
+            // Null when the setup passes no AssemblyPath parameter; SetValue below then throws.
+            string assemblyPath = Context.Parameters["AssemblyPath"];
+            
+            // The resource name is the assembly name followed directly by the file name, with no
+            // dot between them; a mismatch makes the stream null and Load throws.
+            string my_addin_file = Assembly.GetExecutingAssembly().GetName().Name + "XMLInfoAddin.addin";
+
+            using (System.IO.Stream contentStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(my_addin_file))
+            {
+                addinXml = XDocument.Load(XmlReader.Create(contentStream));
+            }
+
+            {
+                // The element name is compared in lower case, so any casing of "assembly" matches,
+                // at any depth.
+                IEnumerable<XElement> assemblyElements =
+                    from assemblyNode in addinXml.Descendants()
+                        where assemblyNode.Name.LocalName.ToLower().Equals("assembly")
+                        select assemblyNode;
+                foreach (var assemblyNode in assemblyElements)
+                {
+                    assemblyNode.SetValue(assemblyPath);
+                }
+                // The rewritten XML is only held in a local string here.
+                string result = addinXml.ToString();
+            }
+        }
+
+        public override void Uninstall(System.Collections.IDictionary stateSaver)
+        {
+            base.Uninstall(stateSaver);
+
+            string assemblyPath = Context.Parameters["AssemblyPath"];
+
+            // A relative name, so the existence check resolves against the current working
+            // directory.
+            string my_addin_file = Assembly.GetExecutingAssembly().GetName().Name + "XMLInfoAddin.addin";
+
+            // Delete failures are swallowed so an uninstall never stops on this file.
+            try
+            {
+                if (System.IO.File.Exists(my_addin_file))
+                {
+                    System.IO.File.Delete(my_addin_file);
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+        public override void Rollback(System.Collections.IDictionary stateSaver)
+        {
+            base.Rollback(stateSaver);
+        }
+    }
+}

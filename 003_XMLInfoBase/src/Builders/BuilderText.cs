@@ -1,0 +1,121 @@
+#region Usings
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+using XMLInfoBase.Data;
+using XMLInfoBase.Utils;
+#endregion
+
+namespace XMLInfoBase.Builders
+{
+    /// <summary>
+    /// Builds a plain text document by joining each content item's text between a title banner and
+    /// an end line.
+    /// </summary>
+    class BuilderText
+    {
+        #region Static Members
+        public static string CRLF = Environment.NewLine;
+        public static string BR = Environment.NewLine;
+
+        private static string HeadStartTag = "<============" + "\t\t";
+        private static string HeadEndTag = "\t\t============>";
+        private static string TailStartTag = "-------------" + "\t\t";
+        private static string TailEndTag = "\t\t---------------";
+        #endregion Static Members
+
+        #region Members
+        List<Content> m_data;
+        #endregion Members
+
+        #region CTOR
+        // ---------------------------------------------------------------
+        public BuilderText(List<Content> data)
+        {
+            // The list is kept by reference, so Add also changes the caller's list.
+            m_data = data;
+        }
+        // ------------------------------------------------------------------
+        public void Add(Content data)
+        {
+            m_data.Add(data);
+        }
+        // ------------------------------------------------------------------
+        public String BuildTextDoc(String docName)
+        {
+            StringBuilder sb = new StringBuilder();
+
+            sb.Append(MakeTextDocStart(docName));
+            for (int i = 0; i < m_data.Count; i++)
+            {
+                sb.Append(m_data[i].createTextContent());
+            }
+            sb.Append(MaketextDocEnd());
+            
+            return sb.ToString();
+        }
+        #endregion CTOR
+
+        #region Utility Methods
+        // ------------------------------------------------------------------
+        private static string MakeTitleTag(string what)
+        {
+            // The underline has one '=' per title character, e.g. a 5-letter title gets "=====".
+            return (
+                        HeadStartTag
+                        + what
+                        + HeadEndTag
+                        + CRLF
+                        + TailStartTag
+                        + (new string('=', (what.Length)))
+                        + TailEndTag
+                        + CRLF
+                        );
+        }
+        // ------------------------------------------------------------------
+        private static string MakeTailTag(string what)
+        {
+            return (TailStartTag + what + TailEndTag);
+        }
+        // ------------------------------------------------------------------
+        public static string MakeContent(string content)
+        {
+            // Every helper ends with a newline so pieces can be appended back to back.
+            return (content + CRLF);
+        }
+        // ------------------------------------------------------------------
+        public static string MakeH1(string what)
+        {
+            return ( "#####  " + what + "  #####" + CRLF);
+        }
+        // ------------------------------------------------------------------
+        public static string MakeH2(string what)
+        {
+            return ("=====  " + what + "  =====" + CRLF);
+        }
+        // ------------------------------------------------------------------
+        public static string MakeH3(string what)
+        {
+            return ("-----  " + what + "  -----" + CRLF);
+        }
+        // ------------------------------------------------------------------
+        public static string MakeH4(string what)
+        {
+            return (".....  " + what + "  ....." + CRLF);
+        }
+        // ------------------------------------------------------------------
+        private static string MakeTextDocStart(string docTitle)
+        {
+            return (CRLF + MakeH1(docTitle) + CRLF);
+        }
+        // ------------------------------------------------------------------
+        private static string MaketextDocEnd()
+        {
+            return ("==========================    END DOC  ===========================" + CRLF);
+        }
+        #endregion Utility Methods
+    }
+}

@@ -1,0 +1,313 @@
+#region Usings
+// *****************************************************************
+
+using System;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+
+using XMLInfoBase.Data;
+using XMLInfoBase.Utils;
+using System.Xml.Serialization;
+// *****************************************************************
+
+using System.Xml.Xsl; // for ApplyTransformation (below).
+using System.Xml.XPath;
+#endregion
+using System.Collections.Generic;
+
+namespace XMLInfoBase.Builders
+{
+    // ***********************************************************************************
+    internal class BuilderXml
+    {
+        #region Static Members
+
+        public static string CRLF = Environment.NewLine;
+        public static string BR = Environment.NewLine;
+        
+        private static string HeadStartTag = "<============" + "\t\t";
+        private static string HeadEndTag = "\t\t============>";
+        private static string TailStartTag = "-------------" + "\t\t";
+        private static string TailEndTag = "\t\t---------------";
+
+        #endregion Static Members
+
+        #region Members
+        private DataStore m_dataStore;
+        private string m_sourceFileName;
+        private string m_saveFileName;
+        #endregion Members
+
+        #region CTOR current implementation
+        // ---------------------------------------------------------------
+        public BuilderXml(string saveFileName, List<DataStore> holders)
+        {
+            m_saveFileName = saveFileName;
+            m_dataStore = new DataStore();
+
+            // ========================================================
+
+            foreach (var someStore in holders)
+            {
+                if (someStore.configSteps.configSteps != null)
+                {
+                    // Array.Copy writes into the target array from index 0, so the target must
+                    // already exist and be at least as long as the source or this throws.
+                    Array.Copy(someStore.configSteps.configSteps, m_dataStore.configSteps.configSteps,
+                               someStore.configSteps.configSteps.Length);
+                }
+                if (someStore.deliverables.deliverables != null)
+                {
+                    Array.Copy(someStore.deliverables.deliverables, m_dataStore.deliverables.deliverables,
+                               someStore.deliverables.deliverables.Length);
+                }
+                if (someStore.installation.prerequisiteSteps != null)
+                {
+                    Array.Copy(someStore.installation.prerequisiteSteps, m_dataStore.installation.prerequisiteSteps,
+                               someStore.installation.prerequisiteSteps.Length);
+                }
+                if (someStore.installation.installationSteps != null)
+                {
+                    Array.Copy(someStore.installation.installationSteps, m_dataStore.installation.installationSteps,
+                               someStore.installation.installationSteps.Length);
+                }
+                if (someStore.requirementsHardware.requirements != null)
+                {
+                    Array.Copy(someStore.requirementsHardware.requirements, m_dataStore.requirementsHardware.requirements,
+                               someStore.requirementsHardware.requirements.Length);
+                }
+                if (someStore.requirementsSoftware.requirements != null)
+                {
+                    Array.Copy(someStore.requirementsSoftware.requirements, m_dataStore.requirementsSoftware.requirements,
+                               someStore.requirementsSoftware.requirements.Length);
+                }
+                if (someStore.requirementsOther.requirements != null)
+                {
+                    Array.Copy(someStore.requirementsOther.requirements, m_dataStore.requirementsOther.requirements,
+                               someStore.requirementsOther.requirements.Length);
+                }
+                if (someStore.versions.versions != null)
+                {
+                    Array.Copy(someStore.versions.versions, m_dataStore.versions.versions,
+                               someStore.versions.versions.Length);
+                }
+            } 
+        }
+
+        /// <summary>
+        /// Set up for transforming an existing XML file; m_dataStore stays null here, so only the
+        /// parameterless ApplyTransformation fits this constructor.
+        /// </summary>
+        public BuilderXml(string sourceFileName)
+        {
+            m_sourceFileName = sourceFileName;
+            // Only the part after the last dot is dropped, so "a.b.xml" becomes "a.b.html"; a name
+            // with no dot just gets ".html" appended.
+            int indx = m_sourceFileName.LastIndexOf(".");
+            m_saveFileName = new string(m_sourceFileName.ToCharArray());
+            if (indx >= 0)
+                m_saveFileName = m_saveFileName.Remove(indx);
+            m_saveFileName += ".html";
+        }
+        // ------------------------------------------------------------------
+        public void ApplyTransformation()
+        {
+            // The style sheet path comes from the shared policies, not from the caller.
+            string xslTransformFile = XMLInfoPolicies.Instance.XsltFile;
+
+            XmlTextWriter xmlWriter = null;
+            try
+            {
+                // A null encoding means the writer uses UTF-8 with no encoding declaration.
+                xmlWriter = new XmlTextWriter(m_saveFileName, null);
+                XPathDocument xpathDoc = new XPathDocument(m_sourceFileName);
+                XslCompiledTransform xslComp = new XslCompiledTransform();
+                xslComp.Load(xslTransformFile);
+                xslComp.Transform(xpathDoc, null, xmlWriter);
+                xmlWriter.Close();
+            }
+            catch (Exception ex)
+            {
+                if (xmlWriter != null)
+                    xmlWriter.Close();
+
+                // "throw ex" resets the stack trace to this line; the writer is closed before the
+                // rethrow, and closing it again in finally is harmless.
+                throw ex;
+            }
+            finally
+            {
+                if (xmlWriter != null)
+                    xmlWriter.Close();
+            }
+        }
+        // ------------------------------------------------------------------
+        public void ApplyTransformation(string xslTransformFile)
+        {
+            // The merged store is first written next to the output as "<save name>.ALL.xml", then
+            // that file is transformed, so the serialise step must run first.
+            m_dataStore.FullFileName = m_saveFileName + ".ALL.xml";
+            DataStore.serialiseDataStoreToXml(m_dataStore);
+            XmlTextWriter xmlWriter = null;
+            try
+            {
+                xmlWriter = new XmlTextWriter(m_saveFileName, null);
+                XPathDocument xpathDoc = new XPathDocument(m_dataStore.FullFileName);
+                XslCompiledTransform xslComp = new XslCompiledTransform();
+                xslComp.Load(xslTransformFile);
+                xslComp.Transform(xpathDoc, null, xmlWriter);
+                xmlWriter.Close();
+            }
+            catch (Exception ex)
+            {
+                if (xmlWriter != null)
+                    xmlWriter.Close();
+
+                throw ex;
+            }
+            finally
+            {
+                if (xmlWriter != null)
+                    xmlWriter.Close();
+            }
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlDoc()
+        {
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportBugsFixed()
+        {
+            // Keeps only the version history, the same result as the testing, what's-new and
+            // changes reports.
+            m_dataStore.configSteps = null;
+            m_dataStore.deliverables = null;
+            m_dataStore.installation = null;
+            m_dataStore.requirementsHardware = null;
+            m_dataStore.requirementsSoftware = null;
+            m_dataStore.requirementsOther = null;
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportSystemRequirements()
+        {
+            // Keeps only the three requirement lists.
+            m_dataStore.configSteps = null;
+            m_dataStore.deliverables = null;
+            m_dataStore.installation = null;
+            m_dataStore.versions = null;
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportConfigurationInstructions()
+        {
+            m_dataStore.deliverables = null;
+            m_dataStore.installation = null;
+            m_dataStore.requirementsHardware = null;
+            m_dataStore.requirementsSoftware = null;
+            m_dataStore.requirementsOther = null;
+            m_dataStore.versions = null;
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportInstallationInstructions()
+        {
+            m_dataStore.configSteps = null;
+            m_dataStore.deliverables = null;
+            m_dataStore.requirementsHardware = null;
+            m_dataStore.requirementsSoftware = null;
+            m_dataStore.requirementsOther = null;
+            m_dataStore.versions = null;
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportTestingInstructions()
+        {
+            m_dataStore.configSteps = null;
+            m_dataStore.deliverables = null;
+            m_dataStore.installation = null;
+            m_dataStore.requirementsHardware = null;
+            m_dataStore.requirementsSoftware = null;
+            m_dataStore.requirementsOther = null;
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportWhatsNew()
+        {
+            m_dataStore.configSteps = null;
+            m_dataStore.deliverables = null;
+            m_dataStore.installation = null;
+            m_dataStore.requirementsHardware = null;
+            m_dataStore.requirementsSoftware = null;
+            m_dataStore.requirementsOther = null;
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportChanges()
+        {
+            m_dataStore.configSteps = null;
+            m_dataStore.deliverables = null;
+            m_dataStore.installation = null;
+            m_dataStore.requirementsHardware = null;
+            m_dataStore.requirementsSoftware = null;
+            m_dataStore.requirementsOther = null;
+            saveReport();
+        }
+        // ------------------------------------------------------------------
+        public void BuildXmlReportDeliverables()
+        {
+            m_dataStore.configSteps = null;
+            m_dataStore.installation = null;
+            m_dataStore.requirementsHardware = null;
+            m_dataStore.requirementsSoftware = null;
+            m_dataStore.requirementsOther = null;
+            m_dataStore.versions = null;
+            saveReport();
+        }
+
+        #endregion CTOR current implementation
+        #region Uility Methods
+
+        // ------------------------------------------------------------------
+        public void saveReport()
+        {
+            // Writes the whole store to m_saveFileName; a failure is shown in a message box and is
+            // not passed on to the caller.
+            TextWriter textReportStream = null;
+            try
+            {
+                XmlSerializer serDataStore =
+                    new XmlSerializer(typeof (DataStore));
+
+                textReportStream = new StreamWriter(m_saveFileName);
+
+                serDataStore.Serialize(textReportStream, m_dataStore);
+                textReportStream.Close();
+            }
+            catch (Exception ex)
+            {
+                string msg = "";
+                // The serializer usually wraps the useful cause, so the inner message is shown
+                // when there is one.
+                if (ex.InnerException != null)
+                    msg = "More More Info:" + Environment.NewLine + ex.InnerException.Message;
+
+                MessageBox.Show("Exception caught while trying to Serialise to XML." + Environment.NewLine +
+                                "More Info:" + Environment.NewLine + ex.Message + Environment.NewLine +
+                                msg, "Unexpected behavior", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                // Closing here covers the failure path; a second close after the success path has
+                // no effect.
+                if (textReportStream != null)
+                    textReportStream.Close();
+            }
+        }
+        // ------------------------------------------------------------------
+        #endregion Utility Methods    
+    } // class BuilderXml
+    // ***********************************************************************************
+} // namespace XMLInfoBase.Builders

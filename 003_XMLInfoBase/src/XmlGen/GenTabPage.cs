@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using XmlGen;
+
+namespace XmlGen
+{
+    /// <summary>
+    /// Tab page type with no members of its own beyond those inherited from TabPage.
+    /// </summary>
+    public class GenTabPage : TabPage
+    {
+        public GenTabPage()
+        {
+        }
+    }
+}
