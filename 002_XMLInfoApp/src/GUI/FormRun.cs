@@ -204,9 +204,9 @@ namespace XMLInfoApp.GUI
         {
             buttonShowFileExplorer.BackgroundImage = Resources.OpenFolder;
 
-            // Uses everything before the last backslash as the folder. A path with no backslash
-            // makes LastIndexOf return -1 and Remove throws.
-            openFileDialog.InitialDirectory = textBoxFilePath.Text.Remove(textBoxFilePath.Text.LastIndexOf("\\"));
+            // Uses everything before the last directory separator as the folder. A path with no
+            // separator makes LastIndexOf return -1 and Remove throws.
+            openFileDialog.InitialDirectory = textBoxFilePath.Text.Remove(textBoxFilePath.Text.LastIndexOf(Path.DirectorySeparatorChar));
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -216,7 +216,7 @@ namespace XMLInfoApp.GUI
                 textBoxFilePath.Text = Path.Combine(m_projectPath, m_readmeFilename);
                 // The folder of the chosen file becomes the place the next single-file scan starts
                 // from.
-                XMLInfoPolicies.Instance.LastSaveDir = textBoxFilePath.Text.Remove(textBoxFilePath.Text.LastIndexOf("\\"));
+                XMLInfoPolicies.Instance.LastSaveDir = textBoxFilePath.Text.Remove(textBoxFilePath.Text.LastIndexOf(Path.DirectorySeparatorChar));
             }
             buttonShowFileExplorer.BackgroundImage = Resources.ClosedFolder;
         }

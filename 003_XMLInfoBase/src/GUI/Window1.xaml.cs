@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.XPath;
 using XMLInfoBase.Properties;
-using XMLInfoBase.XMLInfo;
 
 namespace XMLInfoBase.GUI
 {

@@ -625,7 +625,7 @@ namespace XMLInfoBase.GUI
 
 				if (checkBoxExportAsHtml.Checked == true)
 				{
-					m_dataStore.ExportToHtml((radioButtonCss.Checked == true) ? ParamInfo.UseExternal.cssFile : ParamInfo.UseExternal.xsltFile, outputFile);
+					m_dataStore.ExportToHtml((radioButtonCss.Checked == true) ? ParamInfo.UseExternal.css : ParamInfo.UseExternal.xslt, outputFile);
 				}
 				
 				if (checkBoxExportAsText.Checked == true)

@@ -1,0 +1,58 @@
+using System.IO;
+using System.Windows.Forms;
+using XMLInfoApp.GUI;
+using XMLInfoBase.GUI;
+using XMLInfoBase.Utils;
+using Xunit;
+
+namespace XMLInfoTests
+{
+    public class AppTests
+    {
+        [Fact]
+        public void StartScreenShowsRootNameAndHelpToggles()
+        {
+            XMLInfoPolicies.Instance.RootFilename = "projinfo";
+            using (FormRun form = new FormRun())
+            {
+                Assert.Equal("projinfo", Ui.Get<TextBox>(form, "textBoxFileRootName").Text);
+                Ui.Call(form, "linkLabelHelp_LinkClicked", form, null);
+                Assert.Equal(345, form.Size.Height);
+                Ui.Call(form, "linkLabelHelp_LinkClicked", form, null);
+                Assert.Equal(195, form.Size.Height);
+            }
+        }
+
+        [Fact]
+        public void SingleFileFindsMatchingFileOrSuggestsOne()
+        {
+            string dir = Ui.TempDir();
+            XMLInfoPolicies.Instance.LastSaveDir = dir;
+            XMLInfoPolicies.Instance.RootFilename = "projinfo";
+            FormRun.m_fileFound = false;
+            using (FormRun form = new FormRun())
+            {
+                Ui.Call(form, "linkLabelCurrentFile_LinkClicked", form, null);
+                Assert.Equal(Path.Combine(dir, "projinfo.xml"), Ui.Get<TextBox>(form, "textBoxFilePath").Text);
+                Assert.False(FormRun.m_fileFound);
+
+                File.WriteAllText(Path.Combine(dir, "my-projinfo.dat"), "");
+                Ui.Call(form, "linkLabelCurrentFile_LinkClicked", form, null);
+                Assert.Equal(Path.Combine(dir, "my-projinfo.dat"), Ui.Get<TextBox>(form, "textBoxFilePath").Text);
+                Assert.True(FormRun.m_fileFound);
+            }
+        }
+
+        [Fact]
+        public void GroupOfFilesOpensEditorInMultiFileMode()
+        {
+            bool multi = false;
+            using (FormRun form = new FormRun())
+            {
+                Ui.CloseWhenShown<XMLInfoView>(view => multi = view.Paraminfo.Multi && view.Size.Width == 991);
+                Ui.Call(form, "linkLabelMultipleFiles_LinkClicked", form, null);
+            }
+            Assert.True(multi);
+        }
+    }
+}

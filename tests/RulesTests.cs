@@ -1,0 +1,40 @@
+using XMLInfoBase.Utils;
+using Xunit;
+
+namespace XMLInfoTests
+{
+    public class RulesTests
+    {
+        [Fact]
+        public void ArgumentsParsesEveryForm()
+        {
+            Arguments args = new Arguments(new[] {
+                "-param1", "value1", "--param2", "/param3:\"Test-:-work\"", "/param4=happy",
+                "-param5", "'nice'", "stray", "-param1", "second", "-last" });
+            Assert.Equal("value1", args["param1"]);
+            Assert.Equal("true", args["PARAM2"]);
+            Assert.Equal("Test-:-work", args["param3"]);
+            Assert.Equal("happy", args["param4"]);
+            Assert.Equal("nice", args["param5"]);
+            Assert.Equal("true", args["last"]);
+            Assert.Null(args["stray"]);
+        }
+
+        [Fact]
+        public void PoliciesFallBackOnEmptySettings()
+        {
+            XMLInfoPolicies policies = XMLInfoPolicies.Instance;
+            policies.RootFilename = "";
+            policies.StyleSheet = "";
+            policies.XsltFile = "mine.xslt";
+            policies.MaxNumberOfRequirements = 5;
+            policies.Reload();
+            Assert.Equal("Readdmme", policies.RootFilename);
+            Assert.Equal("stylesheet.css", policies.StyleSheet);
+            Assert.Equal("mine.xslt", policies.XsltFile);
+            Assert.Equal(5, policies.MaxNumberOfRequirements);
+            Assert.False(policies.IsDirty);
+            policies.MaxNumberOfRequirements = 12;
+        }
+    }
+}
