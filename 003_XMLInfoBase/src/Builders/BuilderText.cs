@@ -87,6 +87,36 @@ namespace XMLInfoBase.Builders
             return (content + CRLF);
         }
         // ------------------------------------------------------------------
+        // A caption, then one numbered line a step; the first null slot ends the list.
+        public static string MakeSteps(string caption, NameValue[] steps)
+        {
+            if ((steps == null) || (steps.Length <= 0) || (steps[0] == null))
+            {
+                return "";
+            }
+            StringBuilder sb = new StringBuilder(MakeH3(caption));
+            for (int i = 0; i < steps.Length && steps[i] != null; i++)
+            {
+                sb.Append(MakeContent((i + 1).ToString() + ". " + steps[i].Name + ":    " + steps[i].Value));
+            }
+            return sb.ToString();
+        }
+        // ------------------------------------------------------------------
+        // A caption, then one line a requirement; the first null slot ends the list.
+        public static string MakeRequirements(string caption, Requirement[] requirements)
+        {
+            if ((requirements == null) || (requirements.Length <= 0) || (requirements[0] == null))
+            {
+                return "";
+            }
+            StringBuilder sb = new StringBuilder(MakeH3(caption));
+            for (int i = 0; i < requirements.Length && requirements[i] != null; i++)
+            {
+                sb.Append(MakeContent(requirements[i].Name + ":    " + requirements[i].Value + "    " + requirements[i].Comments));
+            }
+            return sb.ToString();
+        }
+        // ------------------------------------------------------------------
         public static string MakeH1(string what)
         {
             return ( "#####  " + what + "  #####" + CRLF);

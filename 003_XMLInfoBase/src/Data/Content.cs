@@ -162,8 +162,7 @@ namespace XMLInfoBase.Data
         // return the styled content in a "Text file" format, with formatting as needed
         public override string createTextContent()
         {
-            StringBuilder sb = new StringBuilder();
-            return sb.ToString();
+            return BuilderText.MakeSteps("Configuration", configSteps);
         }
 
         // return only the "Configuration Steps" styled content in HTML format
@@ -375,8 +374,8 @@ namespace XMLInfoBase.Data
         // return the styled content in a "Text file" format, with formatting as needed
         public override string createTextContent()
         {
-            StringBuilder sb = new StringBuilder();
-            return sb.ToString();
+            return BuilderText.MakeSteps("Installation Prerequisites", prerequisiteSteps)
+                 + BuilderText.MakeSteps("Module Installation", installationSteps);
         }
 
         /// <summary>
@@ -701,8 +700,17 @@ namespace XMLInfoBase.Data
         // return the styled content in a "Text file" format, with formatting as needed
         public override string createTextContent()
         {
-            StringBuilder sb = new StringBuilder();
-           
+            if ((deliverables == null) || (deliverables.Length <= 0) || (deliverables[0] == null))
+            {
+                return "";
+            }
+
+            StringBuilder sb = new StringBuilder(BuilderText.MakeH3("Deliverables"));
+            for (int i = 0; i < deliverables.Length && deliverables[i] != null; i++)
+            {
+                sb.Append(BuilderText.MakeContent(deliverables[i].FullFileName + "    "
+                    + deliverables[i].LastModificationDate + "    " + deliverables[i].FileSize));
+            }
             return sb.ToString();
         }
 
@@ -854,8 +862,7 @@ namespace XMLInfoBase.Data
         // return the styled content in a "Text file" format, with formatting as needed
         public override string createTextContent()
         {
-            StringBuilder sb = new StringBuilder();
-            return sb.ToString();
+            return BuilderText.MakeRequirements("Hardware Requirements", requirements);
         }
 
         public RequirementsHardware()

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using System.Xml.Serialization;
 using System.IO;
@@ -337,6 +338,38 @@ namespace XMLInfoBase.Data
 
         public void ExportToText(string path)
         {
+            BuilderText builderText = new BuilderText(new List<Content>());
+            builderText.Add(this.projectDescription);
+            builderText.Add(this.requirementsHardware);
+            builderText.Add(this.requirementsSoftware);
+            builderText.Add(this.requirementsOther);
+            builderText.Add(this.configSteps);
+            builderText.Add(this.installation);
+            builderText.Add(this.versions);
+            builderText.Add(this.deliverables);
+            builderText.Add(this.simpleTabs);
+
+            TextWriter w = null;
+            try
+            {
+                w = new StreamWriter(path);
+                w.Write(builderText.BuildTextDoc(this.projectDescription.textBoxProjectNameText));
+            }
+            catch (System.Exception ex)
+            {
+                MessageBox.Show("Exception cought while trying to export as TEXT." + Environment.NewLine +
+                        "More Info:" + Environment.NewLine + ex.Message + Environment.NewLine +
+                        (ex.InnerException != null ? "More More Info:" + Environment.NewLine +
+                        ex.InnerException.Message : ""), "Unexpected behaviour",
+                        MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            finally
+            {
+                if (w != null)
+                {
+                    w.Close();
+                }
+            }
         }
 
         #region Granulary reports

@@ -54,11 +54,16 @@ namespace XMLInfoBase.Data
         }
 
         /// <summary>
-        /// Text output is always empty for the project description.
+        /// The same fields as createHtmlContent, as plain text.
         /// </summary>
         public override string createTextContent()
         {
             StringBuilder retVal = new StringBuilder();
+            retVal.Append(BuilderText.MakeH2("Project Name:  " + this.textBoxProjectNameText));
+            retVal.Append(BuilderText.MakeContent("Module Name:  " + this.textBoxModuleNameText));
+            retVal.Append(BuilderText.MakeContent("SysAdmin Document Name:  " + this.textBoxAdminDocNameMainText));
+            retVal.Append(BuilderText.MakeContent("Specification Document Name:  " + this.textBoxSpecDocNameMainText));
+            retVal.Append(BuilderText.MakeH3("Description Of Project") + BuilderText.MakeContent(this.richTextBoxDescriptionText));
             return retVal.ToString();
         }
 

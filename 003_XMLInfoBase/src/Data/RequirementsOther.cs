@@ -4,6 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using XMLInfoBase.Utils;
 using XMLInfoBase.GUI;
+using XMLInfoBase.Builders;
 
 namespace XMLInfoBase.Data
 {
@@ -86,33 +87,11 @@ namespace XMLInfoBase.Data
 
 
         /// <summary>
-        /// Unlike the other types, this text output returns HTML, titled "Hardware Requirements",
-        /// built from the same requirements array, so callers of the text form receive markup.
+        /// The other requirements as plain text lines.
         /// </summary>
         public override string createTextContent()
         {
-            if (this.requirements == null || this.requirements.Length <= 0)
-                return "";
-
-
-            StringBuilder retVal = new StringBuilder();
-            retVal.Append("<h4><font color=\"#003399\"><b>Hardware Requirements</b></font></h4>");
-            retVal.Append("<table border=\"1\" cellspacing=\"0\" width=\"100%\" bordercolor=\"#999999\">");
-            retVal.Append("<tr bgcolor=\"#33CCFF\">");
-            retVal.Append("<td width=\"20%\"><font color=\"white\">Hardware Requirement </font></td> <td width=\"20%\"><font color=\"white\">Value</font></td> <td width=\"60%\"><font color=\"white\">Comments</font></td> </tr>");
-            for (int i = 0; i < this.requirements.Length; i++)
-            {
-                // Stops at the first null, as the other loops do.
-                if (this.requirements[i] == null) 
-                    break;
-
-                retVal.Append("<tr>" +
-                          "  <td width=\"20%\">" + this.requirements[i].Name + "</td> <td width=\"20%\">" + this.requirements[i].Value + "</td> <td width=\"60%\">" + this.requirements[i].Comments + "</td> </tr>");
-            
-            }
-            retVal.Append("</table> ");
-
-            return retVal.ToString();
+            return BuilderText.MakeRequirements("Other Requirements", this.requirements);
         }
 
         public RequirementsOther()

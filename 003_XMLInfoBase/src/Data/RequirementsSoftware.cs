@@ -4,6 +4,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using XMLInfoBase.Utils;
 using XMLInfoBase.GUI;
+using XMLInfoBase.Builders;
 
 namespace XMLInfoBase.Data
 {
@@ -90,12 +91,11 @@ namespace XMLInfoBase.Data
 
 
         /// <summary>
-        /// Text output is always empty for software requirements.
+        /// The software requirements as plain text lines.
         /// </summary>
         public override string createTextContent()
         {
-            StringBuilder retVal = new StringBuilder();
-            return retVal.ToString();
+            return BuilderText.MakeRequirements("Software Requirements", this.requirements);
         }
 
         public RequirementsSoftware()

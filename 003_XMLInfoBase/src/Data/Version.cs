@@ -6,6 +6,7 @@ using System.Net;
 using System.Windows.Forms;
 using XMLInfoBase.Utils;//Reference to Utils namespace functions
 using XMLInfoBase.GUI;
+using XMLInfoBase.Builders;
 
 
 namespace XMLInfoBase.Data
@@ -123,11 +124,10 @@ namespace XMLInfoBase.Data
                         // node.
                         version.Scrs[vScrdex] = (SCRInfo)vNode.Nodes[vScrdex].Tag;
                     }
-
-                    //now add the complete version to the Array
-
-                    versions[vC + 1] = version;
                 }
+
+                //now add the complete version to the Array, with or without SCRs
+                versions[vC + 1] = version;
 
             }
         }
@@ -241,9 +241,9 @@ namespace XMLInfoBase.Data
 
                                     }
                                 }
-                                //add the child treeview from the version 
-                                treeRoot.Nodes.Add(versionChild);
                             }
+                            //add the child treeview from the version, with or without SCRs
+                            treeRoot.Nodes.Add(versionChild);
 
 
 
@@ -268,8 +268,28 @@ namespace XMLInfoBase.Data
         /// <returns></returns>
         public override string createTextContent()
         {
-            // This always returns an empty string, whatever the versions hold.
+            // Every version up to the first null slot, each followed by its SCRs.
             StringBuilder versionText = new StringBuilder();
+            for (int vI = 0; vI < versions.Length && versions[vI] != null; vI++)
+            {
+                TrackingInfo version = versions[vI];
+                versionText.Append(BuilderText.MakeH3("Version " + version.VersionName));
+                versionText.Append(BuilderText.MakeContent("Author:    " + version.Author + "    Date:    " + version.Date.ToLongDateString()));
+                versionText.Append(BuilderText.MakeContent("Specification Document:    " + version.SpecDocName));
+                versionText.Append(BuilderText.MakeContent("System Admin Document:    " + version.SysAdminDocName));
+                versionText.Append(BuilderText.MakeContent("Changes:    " + version.Changes));
+                for (int scrC = 0; version.Scrs != null && scrC < version.Scrs.Length && version.Scrs[scrC] != null; scrC++)
+                {
+                    SCRInfo scr = version.Scrs[scrC];
+                    versionText.Append(BuilderText.MakeH4("SCR " + scr.ScrIdentifier));
+                    versionText.Append(BuilderText.MakeContent("Author:    " + scr.Author + "    Date:    " + scr.Date.ToLongDateString()));
+                    versionText.Append(BuilderText.MakeContent("External Reference:    " + scr.ExternalReference));
+                    versionText.Append(BuilderText.MakeContent("Changes:    " + scr.Changes));
+                    versionText.Append(BuilderText.MakeContent("Test Preparation:    " + scr.TestPreparation));
+                    versionText.Append(BuilderText.MakeContent("Test Execution:    " + scr.TestExecution));
+                    versionText.Append(BuilderText.MakeContent("Test Results:    " + scr.TestResults));
+                }
+            }
             return versionText.ToString();
         }
 

@@ -2057,6 +2057,7 @@ namespace XMLInfoBase.GUI
       this.DoubleBuffered = true;
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.XMLIndoView_FormClosing);
       this.MaximizeBox = false;
       this.Name = "XMLInfoView";
       this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;

@@ -262,7 +262,7 @@ namespace XMLInfoBase.GUI
         private void contextMenuVersionAddStep_Click(object sender, EventArgs e)
         {
             TrackingInfo ti = new TrackingInfo();
-            ti.Author = WindowsIdentity.GetCurrent().Name.Split('\\')[1];
+            ti.Author = WindowsIdentity.GetCurrent().Name.Split('\\').Last();
             ti.Date = DateTime.Now;
             ti.SpecDocName = "ADDNEW";
             ti.SysAdminDocName = "ADDNEW";
@@ -286,7 +286,7 @@ namespace XMLInfoBase.GUI
         private void toolStripVersionAddNewSCR_Click(object sender, EventArgs e)
         {
             SCRInfo scrInfo = new SCRInfo();
-            labelAuthorSCR.Text = scrInfo.Author = WindowsIdentity.GetCurrent().Name.Split('\\')[1];
+            labelAuthorSCR.Text = scrInfo.Author = WindowsIdentity.GetCurrent().Name.Split('\\').Last();
             scrInfo.Date = DateTime.Now;
             scrInfo.ScrIdentifier = "Edit this SCR!";
 
@@ -583,7 +583,7 @@ namespace XMLInfoBase.GUI
             try
             {
                 TreeNode tn = treeViewVersions.Nodes[0];
-                TrackingInfo ti = new TrackingInfo { Changes = "", Author = WindowsIdentity.GetCurrent().Name.Split('\\')[1], Date = DateTime.Now, SysAdminDocName = "Replace.me.doc or .pdf", SpecDocName = "Replace.me.doc or .pdf" };
+                TrackingInfo ti = new TrackingInfo { Changes = "", Author = WindowsIdentity.GetCurrent().Name.Split('\\').Last(), Date = DateTime.Now, SysAdminDocName = "Replace.me.doc or .pdf", SpecDocName = "Replace.me.doc or .pdf" };
                 tn.Tag = ti;
                 treeViewVersions.SelectedNode = tn;
                 m_selectedNode = tn;

@@ -612,10 +612,10 @@ namespace XMLInfoBase.GUI
 			saveFileOutput.Title = "Where do you want to export the file?";
 
 			m_saveFileFullName = m_dataStore.FullFileName;
-			String name = m_saveFileFullName.Substring(m_saveFileFullName.LastIndexOf("\\") + 1);
+			String name = Path.GetFileName(m_saveFileFullName);
 			saveFileOutput.FileName = name.Remove(name.LastIndexOf("."));
 
-			saveFileOutput.InitialDirectory = m_saveFileFullName.Remove(m_saveFileFullName.LastIndexOf("\\"));
+			saveFileOutput.InitialDirectory = Path.GetDirectoryName(m_saveFileFullName);
 
 			if (saveFileOutput.ShowDialog() == DialogResult.OK)
 			{
