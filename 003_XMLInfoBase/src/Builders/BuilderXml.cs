@@ -52,47 +52,56 @@ namespace XMLInfoBase.Builders
             {
                 if (someStore.configSteps.configSteps != null)
                 {
-                    // Array.Copy writes into the target array from index 0, so the target must
-                    // already exist and be at least as long as the source or this throws.
-                    Array.Copy(someStore.configSteps.configSteps, m_dataStore.configSteps.configSteps,
-                               someStore.configSteps.configSteps.Length);
+                    // Each store's entries go after those of the stores before it.
+                    m_dataStore.configSteps.configSteps = Append(m_dataStore.configSteps.configSteps, someStore.configSteps.configSteps);
                 }
                 if (someStore.deliverables.deliverables != null)
                 {
-                    Array.Copy(someStore.deliverables.deliverables, m_dataStore.deliverables.deliverables,
-                               someStore.deliverables.deliverables.Length);
+                    m_dataStore.deliverables.deliverables = Append(m_dataStore.deliverables.deliverables, someStore.deliverables.deliverables);
                 }
                 if (someStore.installation.prerequisiteSteps != null)
                 {
-                    Array.Copy(someStore.installation.prerequisiteSteps, m_dataStore.installation.prerequisiteSteps,
-                               someStore.installation.prerequisiteSteps.Length);
+                    m_dataStore.installation.prerequisiteSteps = Append(m_dataStore.installation.prerequisiteSteps, someStore.installation.prerequisiteSteps);
                 }
                 if (someStore.installation.installationSteps != null)
                 {
-                    Array.Copy(someStore.installation.installationSteps, m_dataStore.installation.installationSteps,
-                               someStore.installation.installationSteps.Length);
+                    m_dataStore.installation.installationSteps = Append(m_dataStore.installation.installationSteps, someStore.installation.installationSteps);
                 }
                 if (someStore.requirementsHardware.requirements != null)
                 {
-                    Array.Copy(someStore.requirementsHardware.requirements, m_dataStore.requirementsHardware.requirements,
-                               someStore.requirementsHardware.requirements.Length);
+                    m_dataStore.requirementsHardware.requirements = Append(m_dataStore.requirementsHardware.requirements, someStore.requirementsHardware.requirements);
                 }
                 if (someStore.requirementsSoftware.requirements != null)
                 {
-                    Array.Copy(someStore.requirementsSoftware.requirements, m_dataStore.requirementsSoftware.requirements,
-                               someStore.requirementsSoftware.requirements.Length);
+                    m_dataStore.requirementsSoftware.requirements = Append(m_dataStore.requirementsSoftware.requirements, someStore.requirementsSoftware.requirements);
                 }
                 if (someStore.requirementsOther.requirements != null)
                 {
-                    Array.Copy(someStore.requirementsOther.requirements, m_dataStore.requirementsOther.requirements,
-                               someStore.requirementsOther.requirements.Length);
+                    m_dataStore.requirementsOther.requirements = Append(m_dataStore.requirementsOther.requirements, someStore.requirementsOther.requirements);
                 }
                 if (someStore.versions.versions != null)
                 {
-                    Array.Copy(someStore.versions.versions, m_dataStore.versions.versions,
-                               someStore.versions.versions.Length);
+                    m_dataStore.versions.versions = Append(m_dataStore.versions.versions, someStore.versions.versions);
                 }
             } 
+        }
+
+        /// <summary>
+        /// Appends the used slots of source (up to its first null) after the used slots of
+        /// target, growing target when they do not fit.
+        /// </summary>
+        private static T[] Append<T>(T[] target, T[] source) where T : class
+        {
+            int used = Array.IndexOf(target, null);
+            if (used < 0)
+                used = target.Length;
+            int count = Array.IndexOf(source, null);
+            if (count < 0)
+                count = source.Length;
+            if (used + count > target.Length)
+                Array.Resize(ref target, used + count);
+            Array.Copy(source, 0, target, used, count);
+            return target;
         }
 
         /// <summary>

@@ -688,8 +688,8 @@ namespace XMLInfoBase.GUI
             if (text.Length > 0)
             {
                 // The proposed name is the last report folder joined with the criteria text, for
-                // example a folder "C:\out" and criteria "Weekly" give "C:\out\Weekly".
-                textBoxOutputFile.Text = XMLInfoPolicies.Instance.LastReportPath + "\\" + comboBoxCriteriaSelection.SelectedItem.ToString();
+                // example a folder "/out" and criteria "Weekly" give "/out/Weekly".
+                textBoxOutputFile.Text = Path.Combine(XMLInfoPolicies.Instance.LastReportPath, comboBoxCriteriaSelection.SelectedItem.ToString());
                 XMLInfoPolicies.Instance.LastReportFileName = text;
             }
         }
@@ -877,7 +877,7 @@ namespace XMLInfoBase.GUI
                 }
                 else if (fi.Extension == ".dat")
                 {
-                    m_dataStore = DataStore.deSerialiseDataStoreFromXml(m_dataStore);
+                    m_dataStore = DataStore.deSerialiseDataStoreFromBin(m_dataStore);
                 }
                 m_dataStore.FullFileName = fileNameToLoad;
                 // Resurect takes the form itself, so the loaded store can push its contents back

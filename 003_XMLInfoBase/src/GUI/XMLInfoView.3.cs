@@ -58,7 +58,7 @@ namespace XMLInfoBase.GUI
                 }
                 if (fi.Extension == ".dat")
                 {
-                    m_dataStore = DataStore.deSerialiseDataStoreFromXml(m_dataStore);
+                    m_dataStore = DataStore.deSerialiseDataStoreFromBin(m_dataStore);
                 }
                 // The file name is set after deserialisation, because the returned instance
                 // replaces the one that was given the path.
@@ -226,8 +226,6 @@ namespace XMLInfoBase.GUI
 
             List<DataStore> forSpecification = new List<DataStore>();
 
-            string reportDocument = "";
-
             string versionName = comboBoxAvailableVersions.SelectedItem.ToString().Trim();
             // A store is used only if its grid row is ticked "Use" and it contains the chosen
             // version. Stores with no grid row are excluded.
@@ -253,6 +251,8 @@ namespace XMLInfoBase.GUI
                 return;
             }
 
+            string reportDocument = buildReportDocument(versionName, forSpecification);
+
 
             
       
@@ -264,57 +264,6 @@ namespace XMLInfoBase.GUI
                 partial += ".html";
                 if (radioButtonUseCss.Checked)
                 {
-                    BuilderHtml buildHtml = new BuilderHtml(XMLInfoPolicies.Instance.StyleSheet);
-
-                    // Configuration and installation reports receive the bare report type as their
-                    // caption. The others get the version appended.
-                    string caption = comboBoxCriteriaSelection.Text + " for Version " + versionName;
-
-                    // The report type is matched by its exact combo text. Renaming a combo entry
-                    // silently produces no report content.
-                    if (comboBoxCriteriaSelection.Text == "Bugs Fixed Report")
-                    {
-                        reportDocument = buildHtml.BuildHtmlReportBugsFixed(caption, versionName, forSpecification);
-                    }
-
-                    if (comboBoxCriteriaSelection.Text == "Changes Report")
-                    {
-                        reportDocument = buildHtml.BuildHtmlReportChanges(caption, versionName, forSpecification);
-                    }
-
-                    if (comboBoxCriteriaSelection.Text == "Configuration Instructions")
-                    {
-                        reportDocument = buildHtml.BuildHtmlReportConfigurationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
-                    }
-
-                    if (comboBoxCriteriaSelection.Text == "Installation Instructions")
-                    {
-                        reportDocument = buildHtml.BuildHtmlReportInstallationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
-                    }
-
-                    if (comboBoxCriteriaSelection.Text == "Testing Instructions")
-                    {
-                        reportDocument = buildHtml.BuildHtmlReportTestingInstructions(caption, versionName, forSpecification);
-                    }
-
-                    if (comboBoxCriteriaSelection.Text == "What's New Report")
-                    {
-                        reportDocument = buildHtml.BuildHtmlReportWhatsNew(caption, versionName, forSpecification);
-                    }
-
-                    if (comboBoxCriteriaSelection.Text == "Deliverables List" )
-                    {
-                        reportDocument = buildHtml.BuildHtmlDeliverables(caption, versionName, forSpecification);
-                    }
-
-                    if (comboBoxCriteriaSelection.Text == "System Requirements")
-                    {
-                        reportDocument = buildHtml.BuildHtmlSystemRequirements(caption, versionName, forSpecification);
-                    }
-
-
-                    // reportDocument is filled only in this CSS branch. The later .dat and .txt
-                    // saves write whatever it holds at that point.
                     saveReportFile(partial, ref reportDocument);
                 }
                 else 
@@ -437,6 +386,63 @@ namespace XMLInfoBase.GUI
             // The criteria is remembered only when generation gets this far. Validation failures
             // and an empty project set return before it.
             XMLInfoPolicies.Instance.LastReportCriteria = comboBoxCriteriaSelection.Text;
+        }
+
+        /// <summary>
+        /// The HTML report of the chosen type for one version of the given stores; the HTML+CSS,
+        /// bin and txt outputs all write it.
+        /// </summary>
+        private string buildReportDocument(string versionName, List<DataStore> forSpecification)
+        {
+            BuilderHtml buildHtml = new BuilderHtml(XMLInfoPolicies.Instance.StyleSheet);
+
+            // Configuration and installation reports receive the bare report type as their
+            // caption. The others get the version appended.
+            string caption = comboBoxCriteriaSelection.Text + " for Version " + versionName;
+
+            // The report type is matched by its exact combo text. Renaming a combo entry
+            // silently produces no report content.
+            if (comboBoxCriteriaSelection.Text == "Bugs Fixed Report")
+            {
+                return buildHtml.BuildHtmlReportBugsFixed(caption, versionName, forSpecification);
+            }
+
+            if (comboBoxCriteriaSelection.Text == "Changes Report")
+            {
+                return buildHtml.BuildHtmlReportChanges(caption, versionName, forSpecification);
+            }
+
+            if (comboBoxCriteriaSelection.Text == "Configuration Instructions")
+            {
+                return buildHtml.BuildHtmlReportConfigurationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
+            }
+
+            if (comboBoxCriteriaSelection.Text == "Installation Instructions")
+            {
+                return buildHtml.BuildHtmlReportInstallationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
+            }
+
+            if (comboBoxCriteriaSelection.Text == "Testing Instructions")
+            {
+                return buildHtml.BuildHtmlReportTestingInstructions(caption, versionName, forSpecification);
+            }
+
+            if (comboBoxCriteriaSelection.Text == "What's New Report")
+            {
+                return buildHtml.BuildHtmlReportWhatsNew(caption, versionName, forSpecification);
+            }
+
+            if (comboBoxCriteriaSelection.Text == "Deliverables List" )
+            {
+                return buildHtml.BuildHtmlDeliverables(caption, versionName, forSpecification);
+            }
+
+            if (comboBoxCriteriaSelection.Text == "System Requirements")
+            {
+                return buildHtml.BuildHtmlSystemRequirements(caption, versionName, forSpecification);
+            }
+
+            return "";
         }
 
         //Settings Creator Tab

@@ -470,7 +470,7 @@ namespace XMLInfoBase.GUI
 
 				foreach (SettingsProperty currentProperty in Settings.Default.Properties)
 				{
-					if (currentProperty.Name == currentProperty.Name)
+					if (currentProperty.Name == fullName)
 					{
 						if (currentProperty.DefaultValue.ToString() == "True")
 						{
@@ -486,7 +486,7 @@ namespace XMLInfoBase.GUI
 
 				var row = m_dataTableTabPages.NewRow();
 				row["Page Name"] = pageInfo.PageName;
-				row["Use"] = true;
+				row["Use"] = pageInfo.Use;
 				row["Page Description"] = pageInfo.PageDescription;
 				m_dataTableTabPages.Rows.Add(row);
 			}
@@ -518,7 +518,7 @@ namespace XMLInfoBase.GUI
 			richTextBoxTestResults.Location = new System.Drawing.Point(1, 145);
 			richTextBoxTestResults.Size = new System.Drawing.Size(351, 65);
 
-			textBoxOutputFile.Text = XMLInfoPolicies.Instance.LastReportPath + @"\" + XMLInfoPolicies.Instance.LastReportFileName;
+			textBoxOutputFile.Text = Path.Combine(XMLInfoPolicies.Instance.LastReportPath, XMLInfoPolicies.Instance.LastReportFileName);
 			comboBoxCriteriaSelection.Text =  XMLInfoPolicies.Instance.LastReportCriteria;
 		}
 
