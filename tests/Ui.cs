@@ -43,20 +43,29 @@ namespace XMLInfoTests
         // Runs inspect on the first open form of type T once it shows, then closes it.
         public static Timer CloseWhenShown<T>(Action<T> inspect) where T : Form
         {
+            return WhenShown(form => form is T, form =>
+            {
+                try { inspect((T)form); }
+                finally
+                {
+                    XMLInfoPolicies.Instance.IsDirty = false;
+                    form.Close();
+                }
+            });
+        }
+
+        // Runs act on the first visible open form that matches, once.
+        public static Timer WhenShown(Func<Form, bool> match, Action<Form> act)
+        {
             Timer timer = new Timer { Interval = 200 };
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form is T && form.Visible)
+                    if (form.Visible && match(form))
                     {
                         timer.Stop();
-                        try { inspect((T)form); }
-                        finally
-                        {
-                            XMLInfoPolicies.Instance.IsDirty = false;
-                            form.Close();
-                        }
+                        act(form);
                         return;
                     }
                 }

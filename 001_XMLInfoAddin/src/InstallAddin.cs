@@ -15,11 +15,11 @@ using System.Linq;
 namespace XMLInfoAddin
 {
     /// <summary>
-    /// Marked for the installer tool so Install and Uninstall run with the setup, reading
-    /// parameters such as AssemblyPath from the install context.
+    /// Public and marked for the installer tool so Install and Uninstall run with the setup,
+    /// reading parameters such as AssemblyPath from the install context.
     /// </summary>
     [RunInstaller(true)]
-    class InstallAddin : System.Configuration.Install.Installer
+    public class InstallAddin : System.Configuration.Install.Installer
     {
         public override void Install(System.Collections.IDictionary stateSaver)
         {
@@ -49,8 +49,9 @@ namespace XMLInfoAddin
                 {
                     assemblyNode.SetValue(assemblyPath);
                 }
-                // The rewritten XML is only held in a local string here.
+                // The rewritten XML goes to the file that Uninstall deletes.
                 string result = addinXml.ToString();
+                System.IO.File.WriteAllText(my_addin_file, result);
             }
         }
 

@@ -275,9 +275,9 @@ namespace XMLInfoAddin
                     }
                     m_readmeFilename = confParentFile;
                     m_projectName = startupProject.Name;
-                    // Cuts the project file name at its last backslash; for
-                    // "C:\\Src\\App\\App.csproj" this gives "C:\\Src\\App".
-                    m_projectPath = startupProject.FileName.Remove(startupProject.FileName.LastIndexOf("\\"));
+                    // Cuts the project file name at its last directory separator; for
+                    // "/src/App/App.csproj" this gives "/src/App".
+                    m_projectPath = startupProject.FileName.Remove(startupProject.FileName.LastIndexOf(Path.DirectorySeparatorChar));
                     //Now search all items in project for the readme file
                     ProjectItems projectItems = startupProject.ProjectItems;
                     string file;
