@@ -28,13 +28,16 @@ namespace XMLInfoTests
             policies.StyleSheet = "";
             policies.XsltFile = "mine.xslt";
             policies.MaxNumberOfRequirements = 5;
+            policies.ReuseLastMulyiDirectory = true;
             policies.Reload();
             Assert.Equal("Readdmme", policies.RootFilename);
             Assert.Equal("stylesheet.css", policies.StyleSheet);
             Assert.Equal("mine.xslt", policies.XsltFile);
             Assert.Equal(5, policies.MaxNumberOfRequirements);
+            Assert.True(policies.ReuseLastMulyiDirectory);
             Assert.False(policies.IsDirty);
             policies.MaxNumberOfRequirements = 12;
+            policies.ReuseLastMulyiDirectory = false;
         }
     }
 }

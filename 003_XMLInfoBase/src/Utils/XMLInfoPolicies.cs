@@ -393,7 +393,7 @@ namespace XMLInfoBase.Utils
             string rootFilenameMemo = Settings.Default.RootFilename.Length > 0 ? Settings.Default.RootFilename : "Readdmme";
             m_rootFilename = rootFilenameMemo;
 
-            m_ReuseLastMulyiDirectory = Settings.Default.ReuseLastMulyiDirectory.Length > 0 ? Settings.Default.ReuseLastMulyiDirectory == "true" : false;
+            m_ReuseLastMulyiDirectory = Settings.Default.ReuseLastMulyiDirectory.Length > 0 ? string.Equals(Settings.Default.ReuseLastMulyiDirectory, "true", StringComparison.OrdinalIgnoreCase) : false;
 
             m_instance = this;
             m_isDirty = false;
