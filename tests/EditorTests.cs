@@ -119,6 +119,9 @@ namespace XMLInfoTests
             TreeNode setupRoot = loaded.treeViewSetup.Nodes[0];
             Assert.Equal("apt-get install mono", setupRoot.Nodes["Prerequisites"].Nodes[0].Tag);
             Assert.Equal("Copy", setupRoot.Nodes["Installation"].Nodes[0].Text);
+            TreeNode version = loaded.treeViewVersions.Nodes[0].Nodes[1];
+            Assert.Equal("1.1", version.Text);
+            Assert.Equal("Fixed the crash", ((SCRInfo)version.Nodes[0].Tag).Changes);
             Assert.Equal("/opt/app/app.exe", loaded.listViewDeliverables.Items[0].Text);
             Assert.Equal("Docs text", loaded.richTextBoxDocumentation.Text);
             Assert.Equal("Legal text", loaded.richTextBoxLegalNotices.Text);
