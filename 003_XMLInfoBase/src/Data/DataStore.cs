@@ -294,28 +294,7 @@ namespace XMLInfoBase.Data
                 builderHtml.Add(this.deliverables);
                 builderHtml.Add(this.simpleTabs);
 
-                TextWriter w = null;
-                try
-                {
-                    w = new StreamWriter(htmlFullFileName);
-                    w.Write(builderHtml.BuildHtmlDoc(this.projectDescription.textBoxProjectNameText));
-                    w.Close();
-                }
-                catch (System.Exception ex)
-                {
-                    MessageBox.Show("Exception cought while trying to export as  HTML." + Environment.NewLine +
-                            "More Info:" + Environment.NewLine + ex.Message + Environment.NewLine +
-                            (ex.InnerException != null ? "More More Info:" + Environment.NewLine +
-                            ex.InnerException.Message : ""), "Unexpected behaviour",
-                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
-                finally
-                {
-                    if (w != null)
-                    {
-                        w.Close();
-                    }
-                } 
+                writeExport(htmlFullFileName, builderHtml.BuildHtmlDoc(this.projectDescription.textBoxProjectNameText), " HTML");
             }
             else if (type == ParamInfo.UseExternal.xslt)
             {
@@ -338,26 +317,25 @@ namespace XMLInfoBase.Data
 
         public void ExportToText(string path)
         {
-            BuilderText builderText = new BuilderText(new List<Content>());
-            builderText.Add(this.projectDescription);
-            builderText.Add(this.requirementsHardware);
-            builderText.Add(this.requirementsSoftware);
-            builderText.Add(this.requirementsOther);
-            builderText.Add(this.configSteps);
-            builderText.Add(this.installation);
-            builderText.Add(this.versions);
-            builderText.Add(this.deliverables);
-            builderText.Add(this.simpleTabs);
+            BuilderText builderText = new BuilderText(new List<Content> { this.projectDescription,
+                this.requirementsHardware, this.requirementsSoftware, this.requirementsOther, this.configSteps,
+                this.installation, this.versions, this.deliverables, this.simpleTabs });
+            writeExport(path, builderText.BuildTextDoc(this.projectDescription.textBoxProjectNameText), "TEXT");
+        }
 
+        // Writes an exported document; a failure is shown to the user and not passed on.
+        private static void writeExport(string path, string document, string format)
+        {
             TextWriter w = null;
             try
             {
                 w = new StreamWriter(path);
-                w.Write(builderText.BuildTextDoc(this.projectDescription.textBoxProjectNameText));
+                w.Write(document);
+                w.Close();
             }
             catch (System.Exception ex)
             {
-                MessageBox.Show("Exception cought while trying to export as TEXT." + Environment.NewLine +
+                MessageBox.Show("Exception cought while trying to export as " + format + "." + Environment.NewLine +
                         "More Info:" + Environment.NewLine + ex.Message + Environment.NewLine +
                         (ex.InnerException != null ? "More More Info:" + Environment.NewLine +
                         ex.InnerException.Message : ""), "Unexpected behaviour",
