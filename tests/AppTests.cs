@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using XMLInfoApp.GUI;
@@ -20,6 +21,10 @@ namespace XMLInfoTests
                 Assert.Equal(345, form.Size.Height);
                 Ui.Call(form, "linkLabelHelp_LinkClicked", form, null);
                 Assert.Equal(195, form.Size.Height);
+
+                Ui.WhenShown(box => box.GetType().Name == "MessageBoxForm", box => Ui.Click(box, "Cancel"));
+                Ui.Call(form, "buttonExit_Click", null, EventArgs.Empty);
+                Assert.False(form.IsDisposed);
             }
         }
 

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using XMLInfoBase.Data;
 using XMLInfoBase.GUI;
@@ -48,6 +48,27 @@ namespace XMLInfoTests
             return scr;
         }
 
+        // Typed into the grid's new row cell by cell, as a user types it; no text only clicks through.
+        static void TypeRow(DataGridView grid, params string[] cells)
+        {
+            int row = grid.NewRowIndex;
+            for (int i = 0; i < Math.Max(cells.Length, 1); i++)
+            {
+                grid.CurrentCell = grid.Rows[row].Cells[i];
+                grid.BeginEdit(true);
+                if (cells.Length > 0)
+                    grid.EditingControl.Text = cells[i];
+                grid.EndEdit();
+            }
+        }
+
+        static void TypeVersionField(XMLInfoView view, TreeNode node, string field, string text)
+        {
+            view.treeViewVersions.SelectedNode = node;
+            Ui.Get<TextBoxBase>(view, field).Text = text;
+            Ui.Call(view, field + "_Leave", null, EventArgs.Empty);
+        }
+
         // Data in every tab, entered through the tabs' own handlers where the user has one.
         static XMLInfoView Filled(string dir, string deliverable)
         {
@@ -55,21 +76,36 @@ namespace XMLInfoTests
             view.textBoxProjectName.Text = "Proj";
             view.textBoxModuleName.Text = "Module";
             view.richTextBoxDescription.Text = "What it does";
-            view.RequirementsHardwareDataTable.Rows.Add("CPU", "2 GHz", "at least");
-            view.RequirementsSoftwareDataTable.Rows.Add("Mono", "6.8", "runtime");
-            view.RequirementsOthersDataTable.Rows.Add("Disk", "1 GB", "free");
+            view.tabControl.SelectedTab = view.tabPageRequirements;
+            TypeRow(view.dataGridSysHardware, "CPU", "2 GHz", "at least");
+            TypeRow(view.dataGridSysHardware, "RAM", "4 GB", "more is better");
+            TypeRow(view.dataGridSysHardware);
+            TypeRow(view.dataGridSysSoftware, "Mono", "6.8", "runtime");
+            TypeRow(view.dataGridSysOthers, "Disk", "1 GB", "free");
 
             TreeNode config = AddUnder(view, view.treeViewConfiguration, view.treeViewConfiguration.Nodes[0], "contextMenuConfigAddStep_Click", "Port", null);
             view.richTextBoxConfiguration.Text = "Set 8080";
             Ui.Call(view, "richTextBoxConfiguration_Leave", null, EventArgs.Empty);
             Assert.Equal("Set 8080", config.Tag);
+            AddUnder(view, view.treeViewConfiguration, view.treeViewConfiguration.Nodes[0], "contextMenuConfigAddStep_Click", "Removed", null);
+            Ui.Call(view, "contextMenuConfigRemoveStep_Click", null, EventArgs.Empty);
 
             TreeNode setupRoot = view.treeViewSetup.Nodes[0];
             AddUnder(view, view.treeViewSetup, setupRoot.Nodes["Prerequisites"], "contextMenuInstallAddStep_Click", "Get Mono", "apt-get install mono");
             AddUnder(view, view.treeViewSetup, setupRoot.Nodes["Installation"], "contextMenuInstallAddStep_Click", "Copy", "copy the files");
+            AddUnder(view, view.treeViewSetup, setupRoot.Nodes["Installation"], "contextMenuInstallAddStep_Click", "Removed", null);
+            Ui.Call(view, "contextMenuInstallRemoveStep_Click", null, EventArgs.Empty);
 
+            view.tabControl.SelectedTab = view.tabPageVersions;
+            TypeVersionField(view, view.treeViewVersions.Nodes[0], "textBoxSpecDoc", "root-spec.pdf");
             AddVersion(view, "1.0");
-            AddScr(view, AddVersion(view, "1.1"), "SCR-7", "Fixed the crash");
+            view.treeViewVersions.PerformLayout(); // as a resize or a label edit does
+            TreeNode version = AddVersion(view, "1.1");
+            TypeVersionField(view, version, "textBoxSpecDoc", "spec-1.1.pdf");
+            TreeNode scr = AddScr(view, version, "SCR-7", "Fixed the crash");
+            Assert.True(Ui.Get<RichTextBox>(view, "richTextBoxTestPreparation").Visible);
+            Assert.False(Ui.Get<RichTextBox>(view, "richTextBoxTestExec").Visible);
+            TypeVersionField(view, scr, "textBoxExternalReference", "http://scr/7");
 
             ListViewItem item = new ListViewItem(new[] { deliverable, DateTime.Today.ToShortDateString(), "42" });
             item.Name = deliverable;
@@ -110,22 +146,29 @@ namespace XMLInfoTests
             Assert.Equal("Proj", loaded.textBoxProjectName.Text);
             Assert.Equal("Module", loaded.textBoxModuleName.Text);
             Assert.Equal("What it does", loaded.richTextBoxDescription.Text);
-            Assert.Equal("2 GHz", loaded.RequirementsHardwareDataTable.Rows[0][1]);
-            Assert.Equal("Mono", loaded.RequirementsSoftwareDataTable.Rows[0][0]);
-            Assert.Equal("free", loaded.RequirementsOthersDataTable.Rows[0][2]);
-            TreeNode config = loaded.treeViewConfiguration.Nodes[0].Nodes[0];
+            DataGridViewRowCollection hardware = loaded.dataGridSysHardware.Rows;
+            Assert.Equal(3, hardware.Count); // the two typed rows and the new row
+            Assert.Equal("2 GHz", hardware[0].Cells[1].Value);
+            Assert.Equal("more is better", hardware[1].Cells[2].Value);
+            Assert.Equal("Mono", loaded.dataGridSysSoftware.Rows[0].Cells[0].Value);
+            Assert.Equal("free", loaded.dataGridSysOthers.Rows[0].Cells[2].Value);
+            TreeNode config = Assert.Single(loaded.treeViewConfiguration.Nodes[0].Nodes.Cast<TreeNode>());
             Assert.Equal("Port", config.Text);
             Assert.Equal("Set 8080", config.Tag);
             TreeNode setupRoot = loaded.treeViewSetup.Nodes[0];
             Assert.Equal("apt-get install mono", setupRoot.Nodes["Prerequisites"].Nodes[0].Tag);
-            Assert.Equal("Copy", setupRoot.Nodes["Installation"].Nodes[0].Text);
+            Assert.Equal("Copy", Assert.Single(setupRoot.Nodes["Installation"].Nodes.Cast<TreeNode>()).Text);
+            Assert.Equal("root-spec.pdf", ((TrackingInfo)loaded.treeViewVersions.Nodes[0].Tag).SpecDocName);
             TreeNode version = loaded.treeViewVersions.Nodes[0].Nodes[1];
             Assert.Equal("1.1", version.Text);
             Assert.Equal("Fixed the crash", ((SCRInfo)version.Nodes[0].Tag).Changes);
             Assert.Equal("/opt/app/app.exe", loaded.listViewDeliverables.Items[0].Text);
             Assert.Equal("Docs text", loaded.richTextBoxDocumentation.Text);
             Assert.Equal("Legal text", loaded.richTextBoxLegalNotices.Text);
+            // The reopened file has no support tab, and saving it again keeps the support text.
+            Save(loaded, asXml);
             Close(loaded);
+            Assert.Contains("Support text", File.ReadAllText(Path.Combine(dir, fileName)));
         }
 
         [Fact]
@@ -186,7 +229,8 @@ namespace XMLInfoTests
             string page = File.ReadAllText(html);
             Assert.Contains("href=\"site.css\"", page);
             Assert.Contains("Proj", page);
-            Assert.Contains("SCR-7", page);
+            Assert.Contains(">spec-1.1.pdf</td>", page);
+            Assert.Contains(">SCR-7</a></p>", page);
 
             string xslt = Path.Combine(dir, "names.xslt");
             File.WriteAllText(xslt, "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">"
@@ -208,21 +252,19 @@ namespace XMLInfoTests
         }
 
         [Fact]
-        public void ClosingTheEditorOffersToSaveSettings()
+        public void ClosingTheEditorAsksAndNoKeepsTheSavedSettings()
         {
             XMLInfoView view = Open(Ui.TempDir(), "proj.xml", false);
-            bool hooked = false;
-            foreach (System.Reflection.FieldInfo key in typeof(Form).GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic))
-            {
-                if (!key.Name.Contains("FormClosing"))
-                    continue;
-                EventHandlerList events = (EventHandlerList)typeof(System.ComponentModel.Component)
-                    .GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(view);
-                Delegate handlers = events[key.GetValue(null)];
-                hooked |= handlers != null && Array.Exists(handlers.GetInvocationList(), d => d.Method.Name == "XMLIndoView_FormClosing");
-            }
-            Assert.True(hooked);
-            Close(view);
+            string unsaved = Guid.NewGuid().ToString("N");
+            XMLInfoPolicies.Instance.LastReportFileName = unsaved;
+            string asked = null;
+            Ui.WhenShown(form => form.GetType().Name == "MessageBoxForm", form => { asked = form.Text; Ui.Click(form, "No"); });
+            view.Close();
+            Assert.Equal("XML Info", asked);
+
+            Ui.Call(Ui.Call(typeof(XMLInfoPolicies).Assembly.GetType("XMLInfoBase.Properties.Settings"), "get_Default"), "Reload");
+            XMLInfoPolicies.Instance.Reload();
+            Assert.NotEqual(unsaved, XMLInfoPolicies.Instance.LastReportFileName);
         }
     }
 }

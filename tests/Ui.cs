@@ -40,10 +40,10 @@ namespace XMLInfoTests
             target.GetType().GetField(field, All).SetValue(target, value);
         }
 
-        // Runs inspect on the first open form of type T once it shows, then closes it.
+        // Runs inspect on the first modal form of type T once it shows, then closes it.
         public static Timer CloseWhenShown<T>(Action<T> inspect) where T : Form
         {
-            return WhenShown(form => form is T, form =>
+            return WhenShown(form => form is T && form.Modal, form =>
             {
                 try { inspect((T)form); }
                 finally
@@ -72,6 +72,16 @@ namespace XMLInfoTests
             };
             timer.Start();
             return timer;
+        }
+
+        // Clicks the button with this text on a form, such as a message box's "No".
+        public static void Click(Form form, string button)
+        {
+            foreach (Control control in form.Controls)
+            {
+                if (control is Button && control.Text == button)
+                    ((Button)control).PerformClick();
+            }
         }
 
         public static string TempDir()

@@ -252,9 +252,6 @@ namespace XMLInfoApp.GUI
                 this.Dispose();
                 return;
             }
-            // The form is disposed on Cancel as well as on OK, so either answer leaves this
-            // screen.
-            this.Dispose();
         }
 
          #endregion

@@ -228,6 +228,7 @@ namespace XMLInfoBase.Data
 
         public void PrepareToSerialise(XMLInfoView infoView)
         {
+            infoView.RequirementGridsToTables();
             projectDescription.fillDescriptionFromTabPage(infoView);
             requirementsSoftware.fillRequirementsFromTabPage(infoView);
             requirementsHardware.fillRequirementsFromTabPage(infoView);
@@ -250,6 +251,7 @@ namespace XMLInfoBase.Data
             versions.fillTabPageFromVersions(infoView);
             deliverables.fillTabPageFromDeliverables(infoView);
             simpleTabs.fillTabPageFromTabsSimple(infoView);
+            infoView.RequirementTablesToGrids();
          }
         #region IDeserializationCallback Members
 

@@ -36,16 +36,15 @@ namespace XMLInfoBase.Data
         public string richTextBoxLegalNotices;              //members that hold no subclasses for certain tabs
 
         /// <summary>
-        /// A missing control stores an empty string rather than null, so createHtmlContent skips
-        /// that section and createTextContent still prints its heading.
+        /// A missing control keeps the text this object already holds.
         /// </summary>
         public void fillTabsSimpleFromTabPage(XMLInfoView infoView)
         {
-            this.richTextBoxLegalNotices = infoView.richTextBoxLegalNotices != null ? infoView.richTextBoxLegalNotices.Text : "";
-            this.richTextBox3rdPartyInfo = infoView.richTextBox3rdPartyInfo != null ? infoView.richTextBox3rdPartyInfo.Text : "";
-            this.richTextBoxTraining = infoView.richTextBoxTraining != null ? infoView.richTextBoxTraining.Text : "";
-            this.richTextBoxCustomerSupport = infoView.richTextBoxCustomerSupport != null ? infoView.richTextBoxCustomerSupport.Text : "";
-            this.richTextBoxDocumentation = infoView.richTextBoxDocumentation != null ? infoView.richTextBoxDocumentation.Text : "";
+            this.richTextBoxLegalNotices = infoView.richTextBoxLegalNotices != null ? infoView.richTextBoxLegalNotices.Text : this.richTextBoxLegalNotices;
+            this.richTextBox3rdPartyInfo = infoView.richTextBox3rdPartyInfo != null ? infoView.richTextBox3rdPartyInfo.Text : this.richTextBox3rdPartyInfo;
+            this.richTextBoxTraining = infoView.richTextBoxTraining != null ? infoView.richTextBoxTraining.Text : this.richTextBoxTraining;
+            this.richTextBoxCustomerSupport = infoView.richTextBoxCustomerSupport != null ? infoView.richTextBoxCustomerSupport.Text : this.richTextBoxCustomerSupport;
+            this.richTextBoxDocumentation = infoView.richTextBoxDocumentation != null ? infoView.richTextBoxDocumentation.Text : this.richTextBoxDocumentation;
         }
 
         /// <summary>

@@ -344,8 +344,7 @@ namespace XMLInfoBase.Data
                 // The date is formatted with the long date pattern of the current culture, so the
                 // report text depends on the machine's settings.
                 htmlContent.Append("        <td width=\"145\" align=\"left\" valign=\"top\" >" + version.Date.ToLongDateString() + "</td>");
-                // This cell always shows the fixed text "Spec Doc", not the value of SpecDocName.
-                htmlContent.Append("        <td width=\"155\" align=\"left\" valign=\"top\" >Spec Doc</td>");
+                htmlContent.Append("        <td width=\"155\" align=\"left\" valign=\"top\" >" + Encode(version.SpecDocName) + "</td>");
                 htmlContent.Append("        <td width=\"17%\" align=\"left\" valign=\"top\" >" + Encode(version.SysAdminDocName) + "</td>");
                 htmlContent.Append("        <td width=\"49%\" align=\"left\" valign=\"top\" colspan=\"2\">" + Encode(version.Changes) + "</td>");
                 htmlContent.Append("    </tr>");
@@ -401,7 +400,7 @@ namespace XMLInfoBase.Data
                             // end the href attribute early.
                             if (scr.ExternalReference != null && scr.ExternalReference.Length > 0)
                             {
-                                htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</p>");
+                                htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</a></p>");
                             }
                             else
                             {
@@ -485,7 +484,7 @@ namespace XMLInfoBase.Data
                     htmlContent.Append("    <tr>");
                     htmlContent.Append("        <td width=\"115\" align=\"left\" valign=\"top\" >" + Encode(version.Author) + "</td>");
                     htmlContent.Append("        <td width=\"145\" align=\"left\" valign=\"top\" >" + version.Date.ToLongDateString() + "</td>");
-                    htmlContent.Append("        <td width=\"155\" align=\"left\" valign=\"top\" >Spec Doc</td>");
+                    htmlContent.Append("        <td width=\"155\" align=\"left\" valign=\"top\" >" + Encode(version.SpecDocName) + "</td>");
                     htmlContent.Append("        <td width=\"17%\" align=\"left\" valign=\"top\" >" + Encode(version.SysAdminDocName) + "</td>");
                     htmlContent.Append("        <td width=\"49%\" align=\"left\" valign=\"top\" colspan=\"2\">" + Encode(version.Changes) + "</td>");
                     htmlContent.Append("    </tr>");
@@ -535,7 +534,7 @@ namespace XMLInfoBase.Data
                                 htmlContent.Append("        <td width=\"115\" align = \"left\" height=\"147\" rowspan=\"2\">");
                                 if (scr.ExternalReference != null && scr.ExternalReference.Length > 0)
                                 {
-                                    htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</p>");
+                                    htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</a></p>");
                                 }
                                 else
                                 {
@@ -626,7 +625,7 @@ namespace XMLInfoBase.Data
                     htmlContent.Append("    <tr>");
                     htmlContent.Append("        <td width=\"115\" align=\"left\" valign=\"top\" >" + Encode(version.Author) + "</td>");
                     htmlContent.Append("        <td width=\"145\" align=\"left\" valign=\"top\" >" + version.Date.ToLongDateString() + "</td>");
-                    htmlContent.Append("        <td width=\"155\" align=\"left\" valign=\"top\" >Spec Doc</td>");
+                    htmlContent.Append("        <td width=\"155\" align=\"left\" valign=\"top\" >" + Encode(version.SpecDocName) + "</td>");
                     htmlContent.Append("        <td width=\"17%\" align=\"left\" valign=\"top\" >" + Encode(version.SysAdminDocName) + "</td>");
                     htmlContent.Append("        <td width=\"49%\" align=\"left\" valign=\"top\" colspan=\"2\">" + Encode(version.Changes) + "</td>");
                     htmlContent.Append("    </tr>");
@@ -700,7 +699,7 @@ namespace XMLInfoBase.Data
                                 htmlContent.Append("        <td width=\"115\" align = \"left\" height=\"147\" >");
                                 if (scr.ExternalReference != null && scr.ExternalReference.Length > 0)
                                 {
-                                    htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</p>");
+                                    htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</a></p>");
                                 }
                                 else
                                 {
@@ -801,7 +800,7 @@ namespace XMLInfoBase.Data
                                 htmlContent.Append("        <td width=\"115\" align = \"left\" height=\"147\" rowspan=\"2\">");
                                 if (scr.ExternalReference != null && scr.ExternalReference.Length > 0)
                                 {
-                                    htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</p>");
+                                    htmlContent.Append("            <p align=\"left\"><a href =\"" + Encode(scr.ExternalReference) + "\">" + Encode(scr.ScrIdentifier) + "</a></p>");
                                 }
                                 else
                                 {

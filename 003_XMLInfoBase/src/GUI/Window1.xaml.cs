@@ -384,7 +384,6 @@ namespace XMLInfoBase.GUI
       this.richTextBoxTestPreparation.Size = new System.Drawing.Size(109, 64);
       this.richTextBoxTestPreparation.TabIndex = 3;
       this.richTextBoxTestPreparation.Text = "";
-      this.richTextBoxTestPreparation.Visible = false;
       this.richTextBoxTestPreparation.Leave += new System.EventHandler(this.richTextBoxTestPreparation_Leave);
       // 
       // richTextBoxTestExec
@@ -396,6 +395,7 @@ namespace XMLInfoBase.GUI
       this.richTextBoxTestExec.Size = new System.Drawing.Size(108, 65);
       this.richTextBoxTestExec.TabIndex = 4;
       this.richTextBoxTestExec.Text = "";
+      this.richTextBoxTestExec.Visible = false;
       this.richTextBoxTestExec.Leave += new System.EventHandler(this.richTextBoxTestExecution_Leave);
       // 
       // radioButtonTestExpectation

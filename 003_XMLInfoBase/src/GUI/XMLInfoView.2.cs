@@ -25,9 +25,7 @@ namespace XMLInfoBase.GUI
                 treeViewSetup.SelectedNode.Name != "Installation" &&
                 treeViewSetup.SelectedNode.Name != "Start")
             {
-                // Removing from the tree's top level collection only affects root nodes; a
-                // selected child is not in that collection.
-                treeViewSetup.Nodes.Remove(treeViewSetup.SelectedNode);
+                treeViewSetup.SelectedNode.Remove();
             }
         }
 
@@ -159,7 +157,7 @@ namespace XMLInfoBase.GUI
                 return;
             }
 
-            treeViewConfiguration.Nodes.Remove(treeViewConfiguration.SelectedNode);
+            treeViewConfiguration.SelectedNode.Remove();
         }
 
         private void contextMenuConfigAddStep_Click(object sender, EventArgs e)
@@ -575,15 +573,17 @@ namespace XMLInfoBase.GUI
         }
         
         /// <summary>
-        /// Every layout pass replaces the root's Tag with a new default TrackingInfo and selects
-        /// the root again, so root edits hold only until the next layout.
+        /// Gives the root its default TrackingInfo and selects it, once: the root keeps a Tag it
+        /// already has.
         /// </summary>
         private void treeViewVersions_Layout(object sender, LayoutEventArgs e)
         {
             try
             {
                 TreeNode tn = treeViewVersions.Nodes[0];
-                TrackingInfo ti = new TrackingInfo { Changes = "", Author = WindowsIdentity.GetCurrent().Name.Split('\\').Last(), Date = DateTime.Now, SysAdminDocName = "Replace.me.doc or .pdf", SpecDocName = "Replace.me.doc or .pdf" };
+                if (tn.Tag != null)
+                    return;
+                TrackingInfo ti = new TrackingInfo { VersionName = tn.Text, Changes = "", Author = WindowsIdentity.GetCurrent().Name.Split('\\').Last(), Date = DateTime.Now, SysAdminDocName = "Replace.me.doc or .pdf", SpecDocName = "Replace.me.doc or .pdf" };
                 tn.Tag = ti;
                 treeViewVersions.SelectedNode = tn;
                 m_selectedNode = tn;

@@ -309,7 +309,7 @@ namespace XMLInfoBase.GUI
 			RequirementsSoftwareDataTable.Columns.Add("Comments");
 
 
-			dataGridSysSoftware.DataSource = RequirementsSoftwareDataTable;
+			addGridColumns(dataGridSysSoftware, RequirementsSoftwareDataTable);
 			dataGridSysSoftware.Columns["SoftwareItem"].MinimumWidth = 55;
 			dataGridSysSoftware.Columns["SoftwareItem"].Resizable = DataGridViewTriState.False;
 			dataGridSysSoftware.Columns["Value"].MinimumWidth = 35;
@@ -331,7 +331,7 @@ namespace XMLInfoBase.GUI
 			RequirementsHardwareDataTable.Columns.Add("Comments");
 
 
-			dataGridSysHardware.DataSource = RequirementsHardwareDataTable;
+			addGridColumns(dataGridSysHardware, RequirementsHardwareDataTable);
 			dataGridSysHardware.Columns["HardwareItem"].MinimumWidth = 55;
 			dataGridSysHardware.Columns["HardwareItem"].Resizable = DataGridViewTriState.False;
 			dataGridSysHardware.Columns["Value"].MinimumWidth = 35;
@@ -355,7 +355,7 @@ namespace XMLInfoBase.GUI
 			RequirementsOthersDataTable.Columns.Add("Comments");
 			
 
-			dataGridSysOthers.DataSource = RequirementsOthersDataTable;
+			addGridColumns(dataGridSysOthers, RequirementsOthersDataTable);
 			dataGridSysOthers.Columns["OtherItem"].MinimumWidth = 55;
 			dataGridSysOthers.Columns["OtherItem"].Resizable = DataGridViewTriState.False;
 			dataGridSysOthers.Columns["Value"].MinimumWidth = 35;
@@ -535,8 +535,6 @@ namespace XMLInfoBase.GUI
 		{
 			if (XMLInfoPolicies.Instance.IsDirty)
 			{
-				XMLInfoPolicies.Instance.Save();
-
 				if (MessageBox.Show("Do you want to save Settings changes before exiting?", "XML Info", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
 				{
 					XMLInfoPolicies.Instance.Save();
@@ -637,6 +635,42 @@ namespace XMLInfoBase.GUI
 		#endregion
 
 		#region System Requirements
+		// Mono's grid loses the rows typed into the new row of a grid bound to a DataTable, so
+		// the requirement grids hold their own rows and keep their table in Tag: DataStore copies
+		// the rows that hold text to the tables before it saves, and back after it loads.
+		private static void addGridColumns(DataGridView grid, DataTable table)
+		{
+			foreach (DataColumn column in table.Columns)
+				grid.Columns.Add(column.ColumnName, column.ColumnName);
+			grid.Tag = table;
+		}
+
+		//---------------------------------
+		public void RequirementGridsToTables()
+		{
+			foreach (DataGridView grid in new DataGridView[] { dataGridSysHardware, dataGridSysSoftware, dataGridSysOthers })
+			{
+				DataTable table = (DataTable)grid.Tag;
+				table.Rows.Clear();
+				foreach (DataGridViewRow row in grid.Rows)
+				{
+					if (!row.IsNewRow && string.Concat(row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value).Length > 0)
+						table.Rows.Add(row.Cells[0].Value, row.Cells[1].Value, row.Cells[2].Value);
+				}
+			}
+		}
+
+		//---------------------------------
+		public void RequirementTablesToGrids()
+		{
+			foreach (DataGridView grid in new DataGridView[] { dataGridSysHardware, dataGridSysSoftware, dataGridSysOthers })
+			{
+				grid.Rows.Clear();
+				foreach (DataRow row in ((DataTable)grid.Tag).Rows)
+					grid.Rows.Add(row.ItemArray);
+			}
+		}
+
 		//---------------------------------
 		private void radioButtonHardware_CheckedChanged(object sender, EventArgs e)
 		{
