@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using XMLInfoApp.GUI;
@@ -54,7 +55,8 @@ namespace XMLInfoTests
             bool multi = false;
             using (FormRun form = new FormRun())
             {
-                Ui.CloseWhenShown<XMLInfoView>(view => multi = view.Paraminfo.Multi && view.Size.Width == 991);
+                Ui.CloseWhenShown<XMLInfoView>(view => multi = view.Paraminfo.Multi
+                    && new Rectangle(Point.Empty, view.ClientSize).Contains(Ui.Get<TabControl>(view, "tabControlReports").Bounds));
                 Ui.Call(form, "linkLabelMultipleFiles_LinkClicked", form, null);
             }
             Assert.True(multi);

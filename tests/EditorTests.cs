@@ -262,8 +262,7 @@ namespace XMLInfoTests
             view.Close();
             Assert.Equal("XML Info", asked);
 
-            Ui.Call(Ui.Call(typeof(XMLInfoPolicies).Assembly.GetType("XMLInfoBase.Properties.Settings"), "get_Default"), "Reload");
-            XMLInfoPolicies.Instance.Reload();
+            Ui.ReloadSettings();
             Assert.NotEqual(unsaved, XMLInfoPolicies.Instance.LastReportFileName);
         }
     }

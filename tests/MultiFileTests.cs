@@ -62,7 +62,7 @@ namespace XMLInfoTests
             Ui.Get<ComboBox>(view, "comboBoxCriteriaSelection").SelectedItem = report;
             Ui.Get<ComboBox>(view, "comboBoxAvailableVersions").SelectedItem = version;
             Ui.Get<TextBox>(view, "textBoxOutputFile").Text = output;
-            Ui.Call(view, "buttonGenereate_Click", null, EventArgs.Empty);
+            Assert.Null(Ui.MessageOf(() => Ui.Call(view, "buttonGenereate_Click", null, EventArgs.Empty)));
             return output;
         }
 
@@ -79,14 +79,26 @@ namespace XMLInfoTests
             Assert.Equal("Listed Files: 3", Ui.Get<Label>(view, "toolStripStatusFilesFound").Text);
             Assert.Equal("Valid Files: 2", Ui.Get<Label>(view, "toolStripStatusFilesValid").Text);
             DataTable files = Ui.Get<DataTable>(view, "m_gridFilesDataTable");
-            Assert.Equal("False", files.Rows[Row(view, broken)]["Use"]);
-            Assert.Equal("True", files.Rows[Row(view, dat)]["Use"]);
+            Assert.Equal(false, files.Rows[Row(view, broken)]["Use"]);
+            Assert.Equal(true, files.Rows[Row(view, dat)]["Use"]);
             Assert.Equal(new[] { "1.0", "2.0", "Initial" }, ((List<string>)Ui.Get<ComboBox>(view, "comboBoxAvailableVersions").DataSource).ToArray());
 
-            Ui.Set(view, "m_dataGridViewFilesSelectedRow", Row(view, dat));
-            Ui.Call(view, "toolStripMenuFilesLoad_Click", null, EventArgs.Empty);
+            Ui.Call(Ui.Get<DataGridView>(view, "gridFilesGridView"), "OnCellDoubleClick", new DataGridViewCellEventArgs(1, Row(view, dat)));
             Assert.Equal("B", view.textBoxModuleName.Text);
             Assert.Equal("Consistent XML Info: b.dat", view.Text);
+
+            // Open In Editor hands the file to the desktop's xdg-open, here one that notes it.
+            string bin = Ui.TempDir(), opened = Path.Combine(bin, "opened");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            string refused = Ui.MessageOf(() => Ui.Call(view, "toolStripMenuFilesOpen_Click", null, EventArgs.Empty));
+            Environment.SetEnvironmentVariable("PATH", path);
+            Assert.Null(refused);
+            for (int i = 0; i < 50 && !File.Exists(opened); i++)
+                System.Threading.Thread.Sleep(100);
+            Assert.Equal(dat + "\n", File.ReadAllText(opened));
 
             view.textBoxModuleName.Text = "";
             Ui.Call(view, "dataGridViewFiles_RowHeaderMouseClick", null,
@@ -107,11 +119,14 @@ namespace XMLInfoTests
 
             XMLInfoView view = OpenFolder(dir);
             view.textBoxFleNameCss.Text = "site.css";
-            view.textBoxFleNameXslt.Text = xslt;
+            view.textBoxFleNameXslt.Text = "";
             XMLInfoPolicies.Instance.StyleSheet = "site.css";
 
+            // Each HTML choice needs only its own file.
             Ui.Get<RadioButton>(view, "radioButtonUseCss").Checked = true;
             string css = File.ReadAllText(Generate(view, Path.Combine(outDir, "css"), "checkBoxHtml", "Configuration Instructions", "1.0") + ".html");
+            view.textBoxFleNameXslt.Text = xslt;
+            view.textBoxFleNameCss.Text = "";
             Ui.Get<RadioButton>(view, "radioButtonUseXslt").Checked = true;
             string transformed = File.ReadAllText(Generate(view, Path.Combine(outDir, "xslt"), "checkBoxHtml", "Configuration Instructions", "1.0") + ".html");
             string xml = File.ReadAllText(Generate(view, Path.Combine(outDir, "report"), "checkBoxXml", "Configuration Instructions", "1.0") + ".xml");
@@ -155,17 +170,30 @@ namespace XMLInfoTests
         {
             XMLInfoView view = OpenFolder(Ui.TempDir());
             Ui.Call(view, "dataGridViewTabPages_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
+            Ui.ReloadSettings();
             XMLInfoView reopened = OpenFolder(Ui.TempDir());
             DataTable pages = Ui.Get<DataTable>(reopened, "m_dataTableTabPages");
             Assert.Equal("tabPageDescription", pages.Rows[0]["Page Name"]);
-            Assert.Equal("False", pages.Rows[0]["Use"]);
+            Assert.Equal(false, pages.Rows[0]["Use"]);
+            Assert.Equal(true, pages.Rows[1]["Use"]);
+            DataGridView pageGrid = Ui.Get<DataGridView>(reopened, "dataGridViewTabPages");
+            Assert.True(pageGrid.Rows[0].Height >= pageGrid.Font.Height);
             Ui.Call(reopened, "dataGridViewTabPages_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
-            Assert.Equal("True", pages.Rows[0]["Use"]);
+            Assert.Equal(true, pages.Rows[0]["Use"]);
 
-            Ui.Get<ComboBox>(view, "comboBoxConfigItems").SelectedItem = "LastReportFileName";
-            Ui.Get<TextBox>(view, "textBoxConfigValue").Text = "Weekly.html";
+            ComboBox items = Ui.Get<ComboBox>(view, "comboBoxConfigItems");
+            TextBox value = Ui.Get<TextBox>(view, "textBoxConfigValue");
+            items.SelectedItem = "LastReportFileName";
+            value.Text = "Weekly.html";
             Ui.Call(view, "buttonConfigSave_Click", null, EventArgs.Empty);
+            Ui.ReloadSettings();
             Assert.Equal("Weekly.html", XMLInfoPolicies.Instance.LastReportFileName);
+            XMLInfoPolicies.Instance.LastReportPath = "/srv/reports";
+            items.SelectedItem = "LastReportPath";
+            Assert.Equal("/srv/reports", value.Text);
+            // An empty value is neither a file nor a folder: Find opens nothing.
+            value.Text = "";
+            Ui.Call(view, "buttonConfigFind_Click", null, EventArgs.Empty);
 
             string exported = Path.Combine(Ui.TempDir(), "XmlInfoConfig.xml");
             XMLInfoPolicies.Instance.serialiseToXml(exported);

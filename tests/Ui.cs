@@ -84,6 +84,23 @@ namespace XMLInfoTests
             }
         }
 
+        // Runs act, closing a message box that it shows; returns the box's title, or null.
+        public static string MessageOf(Action act)
+        {
+            string shown = null;
+            Timer timer = WhenShown(form => form.GetType().Name == "MessageBoxForm", form => { shown = form.Text; form.Close(); });
+            act();
+            timer.Stop();
+            return shown;
+        }
+
+        // Reads the settings back from the saved user settings file.
+        public static void ReloadSettings()
+        {
+            Call(Call(typeof(XMLInfoPolicies).Assembly.GetType("XMLInfoBase.Properties.Settings"), "get_Default"), "Reload");
+            XMLInfoPolicies.Instance.Reload();
+        }
+
         public static string TempDir()
         {
             string dir = Path.Combine(Path.GetTempPath(), "xmlinfo-" + Guid.NewGuid().ToString("N"));

@@ -1475,7 +1475,6 @@ namespace XMLInfoBase.GUI
       this.dataGridViewTabPages.RowsDefaultCellStyle = dataGridViewCellStyle13;
       this.dataGridViewTabPages.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
       this.dataGridViewTabPages.RowTemplate.DefaultCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-      this.dataGridViewTabPages.RowTemplate.Height = 12;
       this.dataGridViewTabPages.RowTemplate.ReadOnly = true;
       this.dataGridViewTabPages.RowTemplate.Resizable = System.Windows.Forms.DataGridViewTriState.True;
       this.dataGridViewTabPages.ShowCellErrors = false;
@@ -1969,7 +1968,7 @@ namespace XMLInfoBase.GUI
       this.gridFilesGridView.Size = new System.Drawing.Size(413, 190);
       this.gridFilesGridView.TabIndex = 13;
       this.gridFilesGridView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridFilesGridView_MouseDown);
-      this.gridFilesGridView.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewFiles_CellContentDoubleClick);
+      this.gridFilesGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewFiles_CellContentDoubleClick);
       this.gridFilesGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewFiles_DataError);
       this.gridFilesGridView.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewFiles_RowHeaderMouseClick);
       this.gridFilesGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewFiles_CellContentClick);

@@ -902,6 +902,7 @@ namespace XMLInfoBase.GUI
         /// </summary>
         private void dataGridViewFiles_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            m_dataGridViewFilesSelectedRow = e.RowIndex;
             toolStripMenuFilesLoad_Click(sender, e);
         }
 
@@ -919,8 +920,8 @@ namespace XMLInfoBase.GUI
             if (e.ColumnIndex == 0 && e.ColumnIndex != -1 && e.RowIndex != -1)
             {
                 string colValue = m_gridFilesDataTable.Rows[e.RowIndex]["Use"].ToString();
-                // "Use" is stored as the text "True" or "False" and compared as text; the scan
-                // also writes it this way, replacing the boolean it first put in the row.
+                // "Use" is a bool column, so the text "True" or "False" written here is stored as
+                // a bool, which Mono's check box cell draws; ToString() gives the text back.
                 m_gridFilesDataTable.Rows[e.RowIndex]["Use"] = colValue == "True" ? "False" : "True";
                 gridFilesGridView.DataSource = m_gridFilesDataTable;
                 gridFilesGridView.ClearSelection();

@@ -198,14 +198,13 @@ namespace XMLInfoBase.GUI
                 message += "There is no Version selected. Select one and try again!\n";
             }
 
-            // HTML output needs both an XSLT and a CSS file here, whichever of the two radio
-            // buttons is chosen.
-            if (checkBoxHtml.Checked && textBoxFleNameXslt.Text.Length <= 0)
+            // HTML output needs the XSLT or the CSS file that its radio button chooses.
+            if (checkBoxHtml.Checked && radioButtonUseXslt.Checked && textBoxFleNameXslt.Text.Length <= 0)
             {
                 message += "For this output you have to set an XSLT file to be used! Select one and try again!\n";
             }
             
-            if (checkBoxHtml.Checked && textBoxFleNameCss.Text.Length <= 0)
+            if (checkBoxHtml.Checked && radioButtonUseCss.Checked && textBoxFleNameCss.Text.Length <= 0)
             {
                 message += "For this output you have to set an CSS file to be used! Select one and try again!\n";
             }
@@ -452,8 +451,7 @@ namespace XMLInfoBase.GUI
             // Header clicks report -1.
             if (e.ColumnIndex == 0 &&  e.ColumnIndex != -1 && e.RowIndex != -1)
             {
-                // "Use" is stored as the strings "True"/"False", so the toggle compares text
-                // rather than a bool.
+                // "Use" is a bool column; the toggle compares its text "True"/"False".
                 string value = m_dataTableTabPages.Rows[e.RowIndex]["Use"].ToString();
 
                 string newValue = value == "True" ? "False" : "True";
@@ -478,9 +476,9 @@ namespace XMLInfoBase.GUI
 
                 string pagename = m_dataTableTabPages.Rows[e.RowIndex]["Page Name"].ToString();
 
-                // The tab page's visibility is kept as the DefaultValue of the setting named after
-                // the page. It is saved at once, and the policies reload from it.
-                Settings.Default.Properties[pagename].DefaultValue = newValue;
+                // The tab page's visibility is kept as the value of the setting named after the
+                // page. It is saved at once, and the policies reload from it.
+                Settings.Default[pagename] = newValue;
 
                 Settings.Default.Save();
                 XMLInfoPolicies.Instance.Reload();
@@ -494,7 +492,7 @@ namespace XMLInfoBase.GUI
             // The combo text must match a settings property name, because a missing name makes the
             // lookup return null.
             m_currentProperty = Settings.Default.Properties[comboBoxConfigItems.Text];
-            textBoxConfigValue.Text = m_currentProperty.DefaultValue.ToString();
+            textBoxConfigValue.Text = Settings.Default[m_currentProperty.Name].ToString();
         }
 
         private void textBoxConfigValue_TextChanged(object sender, EventArgs e)
@@ -512,7 +510,7 @@ namespace XMLInfoBase.GUI
                 // Setting the indexer to text assumes the property holds a string. A type mismatch
                 // throws and is reported below.
                 Settings.Default[comboBoxConfigItems.SelectedItem.ToString()] = textBoxConfigValue.Text;
-
+                Settings.Default.Save();
 
                 XMLInfoPolicies.Instance.Reload();
 
@@ -538,7 +536,9 @@ namespace XMLInfoBase.GUI
 
         private void buttonConfigFind_Click(object sender, EventArgs e)
         {
-      
+            if (textBoxConfigValue.Text.Trim().Length == 0)
+                return;
+
             FileInfo fi = new FileInfo(textBoxConfigValue.Text);
             if (fi.Exists)
             {
@@ -631,7 +631,7 @@ namespace XMLInfoBase.GUI
 
             // This assumes at least one non-tab setting exists. Otherwise SelectedItem is null and
             // this throws.
-            textBoxConfigValue.Text = Settings.Default.Properties[comboBoxConfigItems.SelectedItem.ToString()].DefaultValue.ToString();
+            textBoxConfigValue.Text = Settings.Default[comboBoxConfigItems.SelectedItem.ToString()].ToString();
         }
 
         private bool rowIsValid(int selectedRow)

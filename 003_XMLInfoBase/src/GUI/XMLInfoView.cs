@@ -239,7 +239,7 @@ namespace XMLInfoBase.GUI
 		
 			if(paramInfo.Multi)
 			{
-				this.Size = new System.Drawing.Size(991, 326);
+				this.ClientSize = new System.Drawing.Size(tabControlReports.Right + 2, tabControlReports.Bottom + 7);
 				gridFilesGridView.Visible = true;
 
 				folderBrowserDir.SelectedPath = (XMLInfoPolicies.Instance.LastMultiDir.Length > 0) ? XMLInfoPolicies.Instance.LastMultiDir.Trim() : ".";
@@ -370,7 +370,7 @@ namespace XMLInfoBase.GUI
 
 			// -------------------------------------------
 			m_gridFilesDataTable = new DataTable();
-			m_gridFilesDataTable.Columns.Add("Use");
+			m_gridFilesDataTable.Columns.Add("Use", typeof(bool));
 
 			var colUse = new DataGridViewCheckBoxColumn();
 			colUse.DataPropertyName = "Use";
@@ -422,7 +422,7 @@ namespace XMLInfoBase.GUI
 			m_dataTableTabPages = new DataTable();
 
 
-			m_dataTableTabPages.Columns.Add("Use");
+			m_dataTableTabPages.Columns.Add("Use", typeof(bool));
 			var colUseTab = new DataGridViewCheckBoxColumn();
 			colUseTab.DataPropertyName = "Use";
 			colUseTab.HeaderText = "Use";
@@ -472,7 +472,9 @@ namespace XMLInfoBase.GUI
 				{
 					if (currentProperty.Name == fullName)
 					{
-						if (currentProperty.DefaultValue.ToString() == "True")
+						// Mono saves a setting that was never set as empty: that one keeps its default.
+						string use = Settings.Default[fullName].ToString();
+						if ((use.Length > 0 ? use : currentProperty.DefaultValue.ToString()) == "True")
 						{
 							pageInfo.Use = true;
 							m_selectedPages++;

@@ -21,8 +21,12 @@ namespace XMLInfoBase.Utils {
         public static void startProc(string fileToHandle) 
         {
             try{
-                // Process.Start opens the file with the program associated with its extension.
-                m_myProc = Process.Start(fileToHandle);
+                // Process.Start opens the file with the program associated with its extension; on
+                // Unix, Mono would run the file itself, so the desktop's xdg-open is handed it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    m_myProc = Process.Start("xdg-open", "\"" + fileToHandle + "\"");
+                else
+                    m_myProc = Process.Start(fileToHandle);
             }catch(Exception e){
                 // Failures are shown to the user instead of thrown, so callers are not told that
                 // nothing started.
