@@ -8,6 +8,7 @@ using EnvDTE;
 using Extensibility;
 using VisualStudioHost;
 using XMLInfoAddin;
+using XMLInfoBase.Data;
 using XMLInfoBase.GUI;
 using XMLInfoBase.Utils;
 using Xunit;
@@ -20,7 +21,7 @@ namespace XMLInfoTests
         static string ProjectFile()
         {
             string dir = Ui.TempDir();
-            File.WriteAllText(Path.Combine(dir, "A.cs"), "class A { AB x; }\n");
+            File.WriteAllText(Path.Combine(dir, "A.cs"), "class A { AB a; }\n");
             File.WriteAllText(Path.Combine(dir, "B.cs"), "class B { }\n");
             File.WriteAllText(Path.Combine(dir, "notes.txt"), "A notes\n");
             string project = Path.Combine(dir, "App.csproj");
@@ -47,24 +48,57 @@ namespace XMLInfoTests
             return handled;
         }
 
+        // Runs the command; in ReadFileAddin the button, if any, is clicked and its file dialog
+        // answered with fileName, then Use It. Returns the editor's title and module name; the
+        // editor is closed without saving.
+        static string EditThroughDialog(VisualStudio ide, string button, string fileName)
+        {
+            string edited = null;
+            Ui.WhenShown(form => form is ReadFileAddin, form =>
+            {
+                if (button != null)
+                {
+                    Ui.ChooseFile(fileName);
+                    Ui.Call(form, button, null, EventArgs.Empty);
+                }
+                Ui.Call(form, "buttonUseIt_Click", null, EventArgs.Empty);
+            });
+            Ui.CloseWhenShown<XMLInfoView>(view => edited = view.Text + "|" + view.textBoxModuleName.Text);
+            Assert.True(RunCommand(ide));
+            return edited;
+        }
+
         [Fact]
         public void CommandInProjectAddsReadmeEditsItAndOpensIt()
         {
             XMLInfoPolicies.Instance.RootFilename = "readme";
             string project = ProjectFile();
-            string readme = Path.Combine(Path.GetDirectoryName(project), "readme.xml");
+            string dir = Path.GetDirectoryName(project);
+            string readme = Path.Combine(dir, "readme.xml");
             VisualStudio ide = new VisualStudio(project);
-            string edited = null;
-            Ui.WhenShown(form => form is ReadFileAddin, form => Ui.Call(form, "buttonUseIt_Click", null, EventArgs.Empty));
-            Ui.CloseWhenShown<XMLInfoView>(view => edited = view.Text);
 
-            Assert.True(RunCommand(ide));
+            Assert.Equal("Consistent XML Info: readme.xml|", EditThroughDialog(ide, null, null));
             Assert.Contains("Command XMLInfoAddin: XMLInfo", ide.Log);
             Assert.Contains("Menu Tools", ide.Log);
-            Assert.Equal("Consistent XML Info: readme.xml", edited);
             Assert.Contains("readme.xml", Items(ide));
             Assert.True(File.Exists(readme));
             Assert.Equal("Opened " + readme, ide.Log.Last());
+
+            // The readme is found now; New File starts another one, which joins the project.
+            ide = new VisualStudio(project);
+            Assert.Equal("Consistent XML Info: readme-2.xml|", EditThroughDialog(ide, "buttonCreateNew_Click", "readme-2.xml"));
+            Assert.Contains("readme-2.xml", Items(ide));
+            Assert.Equal("Opened " + Path.Combine(dir, "readme-2.xml"), ide.Log.Last());
+
+            // Nothing is found by name; Browse picks an existing readme, which is loaded, not emptied.
+            DataStore store = new DataStore();
+            store.FullFileName = Path.Combine(dir, "project-info.xml");
+            store.projectDescription.textBoxModuleNameText = "Browsed";
+            DataStore.serialiseDataStoreToXml(store);
+            string browsed = File.ReadAllText(store.FullFileName);
+            XMLInfoPolicies.Instance.RootFilename = "nothing";
+            Assert.Equal("Consistent XML Info: project-info.xml|Browsed", EditThroughDialog(new VisualStudio(project), "buttonShowFileExplorer_Click", "project-info.xml"));
+            Assert.Equal(browsed, File.ReadAllText(store.FullFileName));
         }
 
         [Fact]
@@ -83,6 +117,7 @@ namespace XMLInfoTests
         {
             string project = ProjectFile();
             string dir = Path.GetDirectoryName(project);
+            File.WriteAllText(Path.Combine(dir, "AI"), ""); // an item with a two-letter name
             VisualStudio ide = new VisualStudio(project);
             Utils utils = new Utils(ide.Dte);
             Assert.Equal("App", utils.ProjectName);
@@ -94,7 +129,7 @@ namespace XMLInfoTests
             Assert.Equal("A notes\n", File.ReadAllText(Path.Combine(dir, "notes.txt")));
 
             utils.ModifyExistingFile("A.cs", "A", "Renamed");
-            Assert.EndsWith("class Renamed { AB x; }\n", File.ReadAllText(Path.Combine(dir, "A.cs")));
+            Assert.EndsWith("class Renamed { AB Renamed; }\n", File.ReadAllText(Path.Combine(dir, "A.cs")));
 
             utils.AddFileToProject("added.txt");
             Assert.Contains("added.txt", Items(ide));

@@ -84,6 +84,20 @@ namespace XMLInfoTests
             }
         }
 
+        // Answers the next file dialog with this file name, as a user types it and clicks Open.
+        public static Timer ChooseFile(string fileName)
+        {
+            return WhenShown(form => form.GetType().Name == "DialogForm", form =>
+            {
+                foreach (Control control in form.Controls)
+                {
+                    if (control.GetType() == typeof(ComboBox) && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        control.Text = fileName;
+                }
+                Click(form, "Open");
+            });
+        }
+
         // Runs act, closing a message box that it shows; returns the box's title, or null.
         public static string MessageOf(Action act)
         {

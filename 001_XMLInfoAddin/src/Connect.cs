@@ -91,9 +91,12 @@ namespace XMLInfoAddin
                 return;
             }
 
+            // The file chosen in the dialog decides: a new readme joins the project before the
+            // editor writes it, and one that is there is loaded unless it is empty.
             string readme = Path.Combine(utils.ProjectPath, utils.ReadmeFilename);
-            // A new readme joins the project before the editor writes it.
-            if (!utils.FileExists && !File.Exists(readme))
+            FileInfo chosen = new FileInfo(readme);
+            bool exists = chosen.Exists;
+            if (!exists)
             {
                 utils.AddFileToProject(utils.ReadmeFilename);
             }
@@ -102,8 +105,8 @@ namespace XMLInfoAddin
             paramInfo.Path = utils.ProjectPath;
             paramInfo.FileName = utils.ReadmeFilename;
             paramInfo.ProjectName = utils.ProjectName;
-            paramInfo.FileExists = utils.FileExists;
-            paramInfo.FileEmpty = utils.FileEmpty;
+            paramInfo.FileExists = exists;
+            paramInfo.FileEmpty = !exists || chosen.Length == 0;
             using (XMLInfoView view = new XMLInfoView(paramInfo))
             {
                 view.ShowDialog();

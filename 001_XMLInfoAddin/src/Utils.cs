@@ -128,7 +128,7 @@ namespace XMLInfoAddin
                         System.Diagnostics.Trace.WriteLine("ProjectItem = " + prpoItem.Name);
                         
                         //Check for the C# type extension: .cs
-                        if (prpoItem.Name.Substring((prpoItem.Name.Length - 3), 3) == ".cs")
+                        if (prpoItem.Name.EndsWith(".cs"))
                         {
                             Window window = prpoItem.Open(EnvDTE.Constants.vsViewKindTextView);
                             TextDocument wrapSettings = (TextDocument)window.Document.Object("TextDocument");

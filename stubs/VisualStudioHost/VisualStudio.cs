@@ -251,7 +251,11 @@ namespace VisualStudioHost
 
         public bool ReplacePattern(string pattern, string replace, int options, ref TextRanges tags)
         {
-            string replaced = Regex.Replace(Text, @"\b" + Regex.Escape(pattern) + @"\b", replace);
+            string expression = Regex.Escape(pattern);
+            if ((options & (int)vsFindOptions.vsFindOptionsMatchWholeWord) != 0)
+                expression = @"\b" + expression + @"\b";
+            bool matchCase = (options & (int)vsFindOptions.vsFindOptionsMatchCase) != 0;
+            string replaced = Regex.Replace(Text, expression, replace, matchCase ? RegexOptions.None : RegexOptions.IgnoreCase);
             bool found = replaced != Text;
             Text = replaced;
             return found;
