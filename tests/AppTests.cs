@@ -18,10 +18,16 @@ namespace XMLInfoTests
             using (FormRun form = new FormRun())
             {
                 Assert.Equal("projinfo", Ui.Get<TextBox>(form, "textBoxFileRootName").Text);
+                form.Show();
+                Size opened = form.ClientSize;
                 Ui.Call(form, "linkLabelHelp_LinkClicked", form, null);
-                Assert.Equal(345, form.Size.Height);
+                foreach (string field in new[] { "linkLabelHelp", "textBoxHelpLeft", "textBoxRightHelp", "linkLabelMultipleFiles" })
+                {
+                    Assert.True(Ui.InWindow(form, Ui.Get<Control>(form, field)), field);
+                }
                 Ui.Call(form, "linkLabelHelp_LinkClicked", form, null);
-                Assert.Equal(195, form.Size.Height);
+                Assert.Equal(opened, form.ClientSize);
+                Assert.True(Ui.InWindow(form, Ui.Get<Control>(form, "linkLabelHelp")));
 
                 Ui.WhenShown(box => box.GetType().Name == "MessageBoxForm", box => Ui.Click(box, "Cancel"));
                 Ui.Call(form, "buttonExit_Click", null, EventArgs.Empty);

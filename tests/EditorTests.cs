@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,6 +19,13 @@ namespace XMLInfoTests
             view.Show();
             Application.DoEvents();
             return view;
+        }
+
+        // The named controls and every control in them.
+        static IEnumerable<Control> Within(Control parent, params string[] fields)
+        {
+            IEnumerable<Control> controls = fields.Length > 0 ? fields.Select(field => Ui.Get<Control>(parent, field)) : parent.Controls.Cast<Control>();
+            return controls.SelectMany(control => new[] { control }.Concat(Within(control)));
         }
 
         static TreeNode AddUnder(XMLInfoView view, TreeView tree, TreeNode parent, string handler, string text, string tag)
@@ -143,6 +151,12 @@ namespace XMLInfoTests
 
             XMLInfoView loaded = Open(dir, fileName, true);
             Assert.Equal("Consistent XML Info: " + fileName, loaded.Text);
+            // Every control of every tab, with its tab open, and of the Save and Export rows lies in the window.
+            foreach (Control control in Within(loaded, "tabControl", "panel1", "panel2"))
+            {
+                loaded.tabControl.SelectedTab = control.Parent as TabPage ?? loaded.tabControl.SelectedTab;
+                Assert.True(Ui.InWindow(loaded, control), control.Name);
+            }
             Assert.Equal("Proj", loaded.textBoxProjectName.Text);
             Assert.Equal("Module", loaded.textBoxModuleName.Text);
             Assert.Equal("What it does", loaded.richTextBoxDescription.Text);

@@ -84,6 +84,12 @@ namespace XMLInfoTests
             }
         }
 
+        // Whether the control lies wholly inside the form's client area, where a user can reach it.
+        public static bool InWindow(Form form, Control control)
+        {
+            return form.ClientRectangle.Contains(form.RectangleToClient(control.Parent.RectangleToScreen(control.Bounds)));
+        }
+
         // Answers the next file dialog with this file name, as a user types it and clicks Open.
         public static Timer ChooseFile(string fileName)
         {

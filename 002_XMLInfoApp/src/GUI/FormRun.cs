@@ -17,6 +17,7 @@ namespace XMLInfoApp.GUI
         #region Constructors
 
         bool m_isHelpOn;
+        int m_helpOffHeight;
         string m_rootFilename;
         bool m_isRootFileNameSet;
 
@@ -57,13 +58,14 @@ namespace XMLInfoApp.GUI
         {
             if (m_isHelpOn == false)
             {
-                // The height grows from 195 to 345 so the two help boxes at y = 188 come into
-                // view. At 195 they are clipped off.
-                this.Size = new System.Drawing.Size(516, 345);
+                // The height grows so the two help boxes below the links come into view; hiding
+                // them goes back to the height the window had.
+                m_helpOffHeight = this.ClientSize.Height;
+                this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, textBoxRightHelp.Bottom + 8);
             }
             else
             {
-                this.Size = new System.Drawing.Size(516, 195);
+                this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, m_helpOffHeight);
             }
             m_isHelpOn = !m_isHelpOn;
         }

@@ -213,7 +213,7 @@ namespace XMLInfoBase.GUI
 
 			// Initially this is opened without parameters
 			// e.g. XMLInfo is started without parameters
-			this.Size = new System.Drawing.Size(555, 326);
+			this.ClientSize = new System.Drawing.Size(tabControl.Right + 2, panel2.Bottom + 3);
 
 			SetupGrids();
 			m_paraminfo = new ParamInfo(); // blank
@@ -234,7 +234,7 @@ namespace XMLInfoBase.GUI
 			m_paraminfo = new ParamInfo(); // blank
 			m_paraminfo = paramInfo; // this is the file to be opened
 			SetupGrids();
-			this.Size = new System.Drawing.Size(555, 326);
+			this.ClientSize = new System.Drawing.Size(tabControl.Right + 2, panel2.Bottom + 3);
 			m_savedReportTabPage = tabControlReports.TabPages[0];
 		
 			if(paramInfo.Multi)
