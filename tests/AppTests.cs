@@ -52,6 +52,12 @@ namespace XMLInfoTests
                 Ui.Call(form, "linkLabelCurrentFile_LinkClicked", form, null);
                 Assert.Equal(Path.Combine(dir, "my-projinfo.dat"), Ui.Get<TextBox>(form, "textBoxFilePath").Text);
                 Assert.True(FormRun.m_fileFound);
+
+                // The root name typed in the box is looked for; nothing matches it now.
+                Ui.Get<TextBox>(form, "textBoxFileRootName").Text = "other";
+                Ui.Call(form, "linkLabelCurrentFile_LinkClicked", form, null);
+                Assert.Equal(Path.Combine(dir, "other.xml"), Ui.Get<TextBox>(form, "textBoxFilePath").Text);
+                Assert.False(FormRun.m_fileFound);
             }
         }
 

@@ -90,7 +90,9 @@ namespace XMLInfoApp.GUI
         private void linkLabelCurrentFile_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
 
-            // find a readme file first.....
+            // find a readme file first..... under the root name as the text box holds it now
+            m_rootFilename = textBoxFileRootName.Text;
+            m_fileFound = false;
             string filename = XMLInfoPolicies.Instance.LastSaveDir;
             string lookForThT = m_rootFilename;
             m_readmeFilename = m_rootFilename;
