@@ -118,6 +118,8 @@ namespace XMLInfoTests
             string project = ProjectFile();
             string dir = Path.GetDirectoryName(project);
             File.WriteAllText(Path.Combine(dir, "AI"), ""); // an item with a two-letter name
+            Directory.CreateDirectory(Path.Combine(dir, "Sub"));
+            File.WriteAllText(Path.Combine(dir, "Sub", "C.cs"), "class C { }\n");
             VisualStudio ide = new VisualStudio(project);
             Utils utils = new Utils(ide.Dte);
             Assert.Equal("App", utils.ProjectName);
@@ -126,6 +128,7 @@ namespace XMLInfoTests
             utils.CreateCopyrightInEveryFileInSolution();
             Assert.StartsWith("/* This code file was automatically generated", File.ReadAllText(Path.Combine(dir, "A.cs")));
             Assert.Contains("* PROJECT     App", File.ReadAllText(Path.Combine(dir, "B.cs")));
+            Assert.StartsWith("/* This code file", File.ReadAllText(Path.Combine(dir, "Sub", "C.cs")));
             Assert.Equal("A notes\n", File.ReadAllText(Path.Combine(dir, "notes.txt")));
 
             utils.ModifyExistingFile("A.cs", "A", "Renamed");
@@ -158,6 +161,8 @@ namespace XMLInfoTests
         [Fact]
         public void InstallWritesTheAddinFileAndUninstallDeletesIt()
         {
+            // The file lies beside the add-in's assembly, whatever folder each step runs in.
+            string file = Path.Combine(Path.GetDirectoryName(typeof(InstallAddin).Assembly.Location), "XMLInfoAddinXMLInfoAddin.addin");
             string saved = Environment.CurrentDirectory;
             Environment.CurrentDirectory = Ui.TempDir();
             try
@@ -166,12 +171,13 @@ namespace XMLInfoTests
                 installer.Context = new InstallContext();
                 installer.Context.Parameters["AssemblyPath"] = "/opt/addins/XMLInfoAddin.dll";
                 installer.Install(new Hashtable());
-                string addin = File.ReadAllText("XMLInfoAddinXMLInfoAddin.addin");
+                string addin = File.ReadAllText(file);
                 Assert.Contains("<Assembly>/opt/addins/XMLInfoAddin.dll</Assembly>", addin);
                 Assert.Contains("<FullClassName>XMLInfoAddin.Connect</FullClassName>", addin);
 
+                Environment.CurrentDirectory = Ui.TempDir();
                 installer.Uninstall(new Hashtable());
-                Assert.False(File.Exists("XMLInfoAddinXMLInfoAddin.addin"));
+                Assert.False(File.Exists(file));
             }
             finally
             {

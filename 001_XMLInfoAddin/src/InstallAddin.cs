@@ -49,9 +49,9 @@ namespace XMLInfoAddin
                 {
                     assemblyNode.SetValue(assemblyPath);
                 }
-                // The rewritten XML goes to the file that Uninstall deletes.
+                // The rewritten XML goes to the file that Uninstall deletes, beside this assembly.
                 string result = addinXml.ToString();
-                System.IO.File.WriteAllText(my_addin_file, result);
+                System.IO.File.WriteAllText(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), my_addin_file), result);
             }
         }
 
@@ -61,9 +61,9 @@ namespace XMLInfoAddin
 
             string assemblyPath = Context.Parameters["AssemblyPath"];
 
-            // A relative name, so the existence check resolves against the current working
-            // directory.
-            string my_addin_file = Assembly.GetExecutingAssembly().GetName().Name + "XMLInfoAddin.addin";
+            // The file Install wrote beside this assembly, whatever the working directory is.
+            string my_addin_file = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
+                Assembly.GetExecutingAssembly().GetName().Name + "XMLInfoAddin.addin");
 
             // Delete failures are swallowed so an uninstall never stops on this file.
             try

@@ -123,8 +123,16 @@ namespace XMLInfoAddin
                 if (activeProjects.Length > 0)
                 {
                     activeSolutionProject = (Project)activeProjects.GetValue(0);
-                    foreach (ProjectItem prpoItem in activeSolutionProject.ProjectItems)
+                    // The items of the project's folders are visited after the top-level ones.
+                    List<ProjectItem> items = new List<ProjectItem>();
+                    foreach (ProjectItem item in activeSolutionProject.ProjectItems)
+                        items.Add(item);
+                    for (int i = 0; i < items.Count; i++)
                     {
+                        ProjectItem prpoItem = items[i];
+                        if (prpoItem.ProjectItems != null)
+                            foreach (ProjectItem item in prpoItem.ProjectItems)
+                                items.Add(item);
                         System.Diagnostics.Trace.WriteLine("ProjectItem = " + prpoItem.Name);
                         
                         //Check for the C# type extension: .cs
@@ -154,15 +162,17 @@ namespace XMLInfoAddin
             }
             catch (Exception e)
             {
-                //I don't care at this point about any errors
                 System.Diagnostics.Trace.WriteLine(e.Message.ToString());
+                MessageBox.Show("Failed adding the copyright header:\n" +
+                    e.Message.ToString(), "Copyright failure",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         //Replace text in the named project file
         public void ModifyExistingFile(string filename, string toSearchFor, string toreplaceWith)
         {
-            // Any failure is only traced, so the caller cannot tell if the replacement happened.
+            // A failure is shown to the user, as a failed add or remove is.
             try
             {
                 Array activeProjects = (Array)m_applicationObject.ActiveSolutionProjects;
@@ -184,7 +194,7 @@ namespace XMLInfoAddin
 
                             //Now, replace the text matching whole words
                             if (settings.ReplacePattern(toSearchFor, toreplaceWith, (int)EnvDTE.vsFindOptions.vsFindOptionsMatchWholeWord, ref tr))
-                                projectItem.SaveAs(filename);
+                                projectItem.SaveAs(projectItem.get_FileNames(0));
                             return;
                         }
                     }
@@ -193,8 +203,10 @@ namespace XMLInfoAddin
             }
             catch (Exception e)
             {
-                //I don't care at this point about any errors
                 System.Diagnostics.Trace.WriteLine(e.Message.ToString());
+                MessageBox.Show("Failed replacing text in the file: " + filename +
+                    "\n" + e.Message.ToString(), "File change failure",
+                    MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

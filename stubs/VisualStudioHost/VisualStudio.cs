@@ -1,7 +1,8 @@
 // Stand-in for Visual Studio, the add-in's host, which can't run here. It carries only the EnvDTE
 // members the add-in calls, through a RealProxy over plain classes, and does their work for real
 // on a folder: one solution whose startup project is a project file, the project's items are the
-// files of its folder, documents are the files' text, and the command and menu calls are recorded.
+// files and folders of its folder, a folder's items are its own, documents are the files' text,
+// and the command and menu calls are recorded.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -162,7 +163,7 @@ namespace VisualStudioHost
         }
     }
 
-    // A project read from its file: its items are the other files of its folder.
+    // A project read from its file: its items are the other files and the folders of its folder.
     public class StandInProject
     {
         public string Name { get; set; }
@@ -178,7 +179,7 @@ namespace VisualStudioHost
             UniqueName = Path.GetFileName(projectFile);
             Kind = "{FAE04EC0-301F-11D3-BF4B-00C04F79EFBC}";
             ProjectItems = new StandInItems(new object[0]);
-            foreach (string file in Directory.GetFiles(Path.GetDirectoryName(FileName)).Where(f => f != FileName).OrderBy(f => f))
+            foreach (string file in Directory.GetFileSystemEntries(Path.GetDirectoryName(FileName)).Where(f => f != FileName).OrderBy(f => f))
                 ProjectItems.AddFromFile(file);
         }
 
@@ -201,6 +202,10 @@ namespace VisualStudioHost
         {
             m_path = path;
             m_owner = owner;
+            ProjectItems = new StandInItems(new object[0]);
+            if (Directory.Exists(path))
+                foreach (string file in Directory.GetFileSystemEntries(path).OrderBy(f => f))
+                    ProjectItems.AddFromFile(file);
         }
 
         public StandInItem(StandInProject nested)
@@ -211,6 +216,7 @@ namespace VisualStudioHost
 
         public string Name { get { return Path.GetFileName(m_path); } }
         public StandInProject SubProject { get; private set; }
+        public StandInItems ProjectItems { get; private set; }
 
         public string get_FileNames(short index) { return m_path; }
 
@@ -219,9 +225,10 @@ namespace VisualStudioHost
             return m_document = m_document ?? new StandInDocument(m_path);
         }
 
+        // A name without a folder is a file of the working directory, as for any file call.
         public bool SaveAs(string fileName)
         {
-            File.WriteAllText(Path.Combine(Path.GetDirectoryName(m_path), fileName), m_document.Text);
+            File.WriteAllText(Path.GetFullPath(fileName), m_document.Text);
             return true;
         }
 
