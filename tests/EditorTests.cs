@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using XMLInfoBase.Data;
 using XMLInfoBase.GUI;
@@ -179,10 +180,23 @@ namespace XMLInfoTests
             Assert.Equal("/opt/app/app.exe", loaded.listViewDeliverables.Items[0].Text);
             Assert.Equal("Docs text", loaded.richTextBoxDocumentation.Text);
             Assert.Equal("Legal text", loaded.richTextBoxLegalNotices.Text);
-            // The reopened file has no support tab, and saving it again keeps the support text.
+            // The reopened file has no support tab, and saving it again keeps the support text;
+            // requirement rows deleted before that save stay deleted.
+            foreach (DataGridView grid in new[] { loaded.dataGridSysHardware, loaded.dataGridSysSoftware, loaded.dataGridSysOthers })
+            {
+                while (grid.Rows.Count > 1)
+                    grid.Rows.RemoveAt(0);
+            }
             Save(loaded, asXml);
             Close(loaded);
             Assert.Contains("Support text", File.ReadAllText(Path.Combine(dir, fileName)));
+            loaded = Open(dir, fileName, true);
+            Assert.Equal(new[] { 1, 1, 1 }, new[] { loaded.dataGridSysHardware, loaded.dataGridSysSoftware, loaded.dataGridSysOthers }.Select(grid => grid.Rows.Count));
+            Close(loaded);
+
+            // A file that does not load into the tabs is reported.
+            File.WriteAllText(Path.Combine(dir, "broken.xml"), "<DataStore><Deliverables><Deliverables><FullFileName>/a</FullFileName></Deliverables></Deliverables></DataStore>");
+            Assert.Equal("Unexpected behaviour", Ui.MessageOf(() => Close(Open(dir, "broken.xml", true))));
         }
 
         [Fact]
@@ -245,6 +259,14 @@ namespace XMLInfoTests
             Assert.Contains("Proj", page);
             Assert.Contains(">spec-1.1.pdf</td>", page);
             Assert.Contains(">SCR-7</a></p>", page);
+            Assert.Equal(Regex.Matches(page, "<table").Count, Regex.Matches(page, "</table>").Count);
+
+            // A file saved with no steps and no deliverables loads them as null; its page still builds.
+            XMLInfoView empty = Open(dir, "empty.xml", false);
+            Save(empty, true);
+            Close(empty);
+            DataStore.deSerialiseDataStoreFromXml(new DataStore(null, Path.Combine(dir, "empty.xml"))).ExportToHtml(ParamInfo.UseExternal.css, html);
+            Assert.Contains("Installation", File.ReadAllText(html));
 
             string xslt = Path.Combine(dir, "names.xslt");
             File.WriteAllText(xslt, "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">"

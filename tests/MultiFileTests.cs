@@ -125,6 +125,10 @@ namespace XMLInfoTests
             // Each HTML choice needs only its own file.
             Ui.Get<RadioButton>(view, "radioButtonUseCss").Checked = true;
             string css = File.ReadAllText(Generate(view, Path.Combine(outDir, "css"), "checkBoxHtml", "Configuration Instructions", "1.0") + ".html");
+            // The files have no deliverables: each still gets its header.
+            string deliverables = File.ReadAllText(Generate(view, Path.Combine(outDir, "deliverables"), "checkBoxHtml", "Deliverables List", "1.0") + ".html");
+            Assert.Contains("Module Name:&nbsp;&nbsp;A", deliverables);
+            Assert.Contains("Module Name:&nbsp;&nbsp;B", deliverables);
             view.textBoxFleNameXslt.Text = xslt;
             view.textBoxFleNameCss.Text = "";
             Ui.Get<RadioButton>(view, "radioButtonUseXslt").Checked = true;

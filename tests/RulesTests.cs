@@ -1,3 +1,5 @@
+using System.IO;
+using System.Reflection;
 using XMLInfoBase.Utils;
 using Xunit;
 
@@ -38,6 +40,32 @@ namespace XMLInfoTests
             Assert.False(policies.IsDirty);
             policies.MaxNumberOfRequirements = 12;
             policies.ReuseLastMulyiDirectory = false;
+
+            // LoadFromFile reads the policies from a settings file, or keeps the settings' values
+            // when that file can't be read.
+            string file = Path.Combine(Ui.TempDir(), "settings.xml");
+            policies.RootFilename = "fromfile";
+            policies.Save(file);
+            policies.RootFilename = "projinfo";
+            FieldInfo instance = typeof(XMLInfoPolicies).GetField("m_instance", BindingFlags.NonPublic | BindingFlags.Static);
+            XMLInfoPolicies.SettingsSaveFullFileName = file;
+            try
+            {
+                XMLInfoPolicies.LoadFromFile = true;
+                instance.SetValue(null, null);
+                Assert.Equal("fromfile", XMLInfoPolicies.Instance.RootFilename);
+
+                File.WriteAllText(file, "<XMLInfoPolicies>");
+                XMLInfoPolicies.LoadFromFile = true;
+                instance.SetValue(null, null);
+                Assert.Equal("Corupted XML file?", Ui.MessageOf(() => Assert.NotNull(XMLInfoPolicies.Instance)));
+            }
+            finally
+            {
+                XMLInfoPolicies.LoadFromFile = false;
+                instance.SetValue(null, policies);
+                policies.Reload();
+            }
         }
     }
 }

@@ -311,9 +311,8 @@ namespace XMLInfoBase.Data
         // return the styled content in HTML format
         public override string createHtmlContent()
         {
-            // This method expects both step arrays to be non-null, because their Length is read
-            // without a check. After XML deserialization of an empty element, an array can be null
-            // or zero-length.
+            // After XML deserialization of an empty element a step array can be null: its section
+            // then has no step rows.
             StringBuilder sb = new StringBuilder();            
             sb.Append("<h3><font color=\"#003399\"><b>Installation</b></font></h3>");
 
@@ -327,7 +326,7 @@ namespace XMLInfoBase.Data
             
             // Row numbers are i + 1, so the first step is shown as 1. This numbering holds only
             // because the loop stops at the first null slot, which leaves no gaps.
-            for (int i = 0; i < prerequisiteSteps.Length; i++)
+            for (int i = 0; prerequisiteSteps != null && i < prerequisiteSteps.Length; i++)
             {
                 if (prerequisiteSteps[i] == null)
                 {
@@ -353,7 +352,7 @@ namespace XMLInfoBase.Data
                       " <td width=\"59%\" align=\"left\" valign=\"top\"><font color=\"white\">How To Do It </font></td>" +
                       " </tr>");
 
-            for (int i = 0; i < installationSteps.Length; i++)
+            for (int i = 0; installationSteps != null && i < installationSteps.Length; i++)
             {
                 if (installationSteps[i] == null)
                 {
@@ -445,8 +444,8 @@ namespace XMLInfoBase.Data
         }
 
         /// <summary>
-        /// This also emits HTML, just like createHtmlInstallation, but without the null guards: a
-        /// null prerequisiteSteps or installationSteps throws NullReferenceException.
+        /// This also emits HTML, just like createHtmlInstallation; a null step array gives its
+        /// section with no step rows.
         /// </summary>
         public String createTextInstallation()
         {
@@ -461,7 +460,7 @@ namespace XMLInfoBase.Data
                       " <td width=\"59%\" align=\"left\" valign=\"top\"><font color=\"white\">How To Do It</font></td>" +
                       " </tr>");
 
-            for (int i = 0; i < prerequisiteSteps.Length; i++)
+            for (int i = 0; prerequisiteSteps != null && i < prerequisiteSteps.Length; i++)
             {
                 if (prerequisiteSteps[i] == null)
                 {
@@ -486,7 +485,7 @@ namespace XMLInfoBase.Data
                       " <td width=\"59%\" align=\"left\" valign=\"top\"><font color=\"white\">How To Do It </font></td>" +
                       " </tr>");
 
-            for (int i = 0; i < installationSteps.Length; i++)
+            for (int i = 0; installationSteps != null && i < installationSteps.Length; i++)
             {
                 if (installationSteps[i] == null)
                 {
@@ -624,10 +623,8 @@ namespace XMLInfoBase.Data
         {
             StringBuilder sb = new StringBuilder();
            
-            // This throws NullReferenceException when deliverables is null, for example after
-            // deserializing a document with no Deliverables elements. Unlike the other sections,
-            // null is not checked here.
-            if (deliverables.Length <= 0)
+            // deliverables is null after deserializing a document with no Deliverables elements.
+            if ((deliverables == null) || (deliverables.Length <= 0))
             {
                 return "";
             }
@@ -651,7 +648,7 @@ namespace XMLInfoBase.Data
                 sb.Append("    <tr> ");                
                 sb.Append("        <td width=\"72%\">" + info.FullFileName + "</td> ");                
                 // This uses the default DateTime.ToString for the current culture, including the
-                // time of day, while the list view shows only the short date.
+                // time of day, as the list view does.
                 sb.Append("        <td width=\"20%\">" + info.LastModificationDate + "</td> ");
                 sb.Append("        <td width=\"8%\">" + info.FileSize + "</td> ");
                 sb.Append("    </tr> ");
@@ -665,10 +662,9 @@ namespace XMLInfoBase.Data
         {
             StringBuilder sb = new StringBuilder();
 
-            // The same null precondition applies as in createHtmlContent. A pre-sized array that
-            // holds only nulls still passes this check and yields a table with only the header
-            // row.
-            if (deliverables.Length <= 0)
+            // As in createHtmlContent, a null array gives no section. A pre-sized array that holds
+            // only nulls still passes this check and yields a table with only the header row.
+            if ((deliverables == null) || (deliverables.Length <= 0))
             {
                 return "";
             }
@@ -778,9 +774,8 @@ namespace XMLInfoBase.Data
 
                     colstrings.Clear();
                     colstrings.Add(deliverables[i].FullFileName);
-                    // Only the short date is shown, so reading it back through
-                    // fillDeliverablesFromTabPage loses the time of day.
-                    colstrings.Add(deliverables[i].LastModificationDate.ToShortDateString());
+                    // Date and time are shown, so fillDeliverablesFromTabPage reads both back.
+                    colstrings.Add(deliverables[i].LastModificationDate.ToString());
                     colstrings.Add(deliverables[i].FileSize.ToString());
 
                     ListViewItem newItem = new ListViewItem(colstrings.ToArray());
@@ -872,11 +867,10 @@ namespace XMLInfoBase.Data
 
          public void fillRequirementsFromTabPage(XMLInfoView infoView)
          {
-             // An empty table leaves the previous requirements untouched rather than clearing
-             // them. A later save will then still contain the old entries.
+             // An empty table leaves no requirements, so rows the user deleted are not saved.
+             requirements = new Requirement[XMLInfoPolicies.Instance.MaxNumberOfRequirements];
              if (infoView.RequirementsHardwareDataTable.Rows.Count > 0)
              {
-                 requirements = new Requirement[XMLInfoPolicies.Instance.MaxNumberOfRequirements];
                  // The array is shrunk to the exact row count, so it has no trailing null slots.
                  // The policy maximum therefore does not cap how many rows are kept.
                  Array.Resize(ref requirements, infoView.RequirementsHardwareDataTable.Rows.Count);

@@ -41,7 +41,7 @@ namespace XMLInfoBase.Data
             if (dataStore.FullFileName.Contains(".dat") ||
                 dataStore.FullFileName.Contains(".DAT"))
             {
-                dataStore.FullFileName = dataStore.FullFileName.Replace(".dat", ".xml");
+                dataStore.FullFileName = Path.ChangeExtension(dataStore.FullFileName, ".xml");
             }
 
             TextWriter w = null;
@@ -74,7 +74,7 @@ namespace XMLInfoBase.Data
             if (dataStore.FullFileName.Contains(".xml") ||
                 dataStore.FullFileName.Contains(".XML"))
             {
-                dataStore.FullFileName = dataStore.FullFileName.Replace(".xml", ".dat");
+                dataStore.FullFileName = Path.ChangeExtension(dataStore.FullFileName, ".dat");
             }
 
             Stream fs = null;
@@ -168,6 +168,7 @@ namespace XMLInfoBase.Data
             {
                 fs = new FileStream(dataStore.FullFileName, FileMode.Open);
                 IFormatter formatter = new BinaryFormatter();
+                formatter.Binder = new DataBinder();
                 dataStore = (DataStore)formatter.Deserialize(fs);
                 return (dataStore);
             }
@@ -253,6 +254,23 @@ namespace XMLInfoBase.Data
             simpleTabs.fillTabPageFromTabsSimple(infoView);
             infoView.RequirementTablesToGrids();
          }
+
+        // A .dat file is read back only into the data classes of this namespace: any other type
+        // in the file stops the load, as a corrupted file does.
+        private sealed class DataBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = typeof(DataStore).Assembly.GetType(typeName);
+                if (type == null || type.Namespace != typeof(DataStore).Namespace ||
+                    new System.Reflection.AssemblyName(assemblyName).Name != typeof(DataStore).Assembly.GetName().Name)
+                {
+                    throw new SerializationException("Unexpected type in a .dat file: " + typeName);
+                }
+                return type;
+            }
+        }
+
         #region IDeserializationCallback Members
 
         public void OnDeserialization(object sender)

@@ -81,12 +81,13 @@ namespace XMLInfoBase.Data
         }
 
         /// <summary>
-        /// Despite its name, this emits the same output as createHtmlProjectDescription and
-        /// contains no project name.
+        /// The project name as H2, then the same output as createHtmlProjectDescription; a
+        /// report's title is its H1.
         /// </summary>
         public string createHtmlProjectName()
         {
             StringBuilder retVal = new StringBuilder();
+            retVal.Append(BuilderHtml.MakeH2("Project Name:" + BuilderHtml.SPACE + BuilderHtml.SPACE + this.textBoxProjectNameText));
             retVal.Append(BuilderHtml.MakeH2("Module Name:" + BuilderHtml.SPACE + BuilderHtml.SPACE + this.textBoxModuleNameText));
             retVal.Append(BuilderHtml.MakeH4("SysAdmin Document Name: " + BuilderHtml.SPACE + BuilderHtml.SPACE + this.textBoxAdminDocNameMainText));
             retVal.Append(BuilderHtml.MakeH4("Specification Document Name:" + BuilderHtml.SPACE + BuilderHtml.SPACE + this.textBoxSpecDocNameMainText));

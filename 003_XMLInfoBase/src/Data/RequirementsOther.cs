@@ -103,10 +103,10 @@ namespace XMLInfoBase.Data
 
         public void fillRequirementsFromTabPage(XMLInfoView infoView)
         {
-            // An empty grid leaves the earlier array in place rather than clearing it.
+            // An empty grid leaves no requirements, so rows the user deleted are not saved.
+            this.requirements = new Requirement[XMLInfoPolicies.Instance.MaxNumberOfRequirements];
             if (infoView.RequirementsOthersDataTable.Rows.Count > 0)
             {
-                this.requirements = new Requirement[XMLInfoPolicies.Instance.MaxNumberOfRequirements];
                 // Resizing to the row count drops the unused null slots from the fresh array.
                 Array.Resize<Requirement>(ref this.requirements, infoView.RequirementsOthersDataTable.Rows.Count);
                 for (int i = 0; i < infoView.RequirementsOthersDataTable.Rows.Count; i++)

@@ -107,11 +107,10 @@ namespace XMLInfoBase.Data
 
         public void fillRequirementsFromTabPage(XMLInfoView infoView)
         {
-            // With no rows the previous array is kept, so clearing the grid does not clear stored
-            // requirements.
+            // With no rows no requirements are kept, so clearing the grid clears the stored ones.
+            this.requirements = new Requirement[XMLInfoPolicies.Instance.MaxNumberOfRequirements];
             if (infoView.RequirementsSoftwareDataTable.Rows.Count > 0)
             {
-                this.requirements = new Requirement[XMLInfoPolicies.Instance.MaxNumberOfRequirements];
                 // The resize truncates or extends to the exact row count, so the array holds no
                 // trailing nulls here. Example: a maximum of 10 with 3 rows gives length 3.
                 Array.Resize<Requirement>(ref this.requirements, infoView.RequirementsSoftwareDataTable.Rows.Count);

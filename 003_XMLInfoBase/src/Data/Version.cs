@@ -351,7 +351,8 @@ namespace XMLInfoBase.Data
 
 
                 // The testing block is written only when Scrs is not null. An empty but non-null
-                // array still writes the testing headings, with no rows under them.
+                // array still writes the testing headings, with no rows under them. The table is
+                // closed either way.
                 if (version.Scrs != null)
                 {
                     htmlContent.Append("    <tr height=\"6\">");
@@ -381,7 +382,6 @@ namespace XMLInfoBase.Data
                     htmlContent.Append("            <p align=\"center\">Test Expected Results</p>");
                     htmlContent.Append("        </td>");
                     htmlContent.Append("    </tr>");
-                    htmlContent.Append("    <tr>");
                     // Null SCR slots are skipped, not treated as the end, unlike the tree loading
                     // code, which stops at the first null.
                     for (int i = 0; i < version.Scrs.Length; i++)
@@ -394,6 +394,7 @@ namespace XMLInfoBase.Data
                             // Each SCR takes two table rows. The identifier, description and test
                             // cells use rowspan 2, the author goes in the first row and the date
                             // in the second.
+                            htmlContent.Append("    <tr>");
                             htmlContent.Append("        <td width=\"115\" align = \"left\" height=\"147\" rowspan=\"2\">");
                             // The identifier is written as a link only when an external reference
                             // is present. The reference is HTML-encoded, so a quote in it cannot
@@ -414,10 +415,10 @@ namespace XMLInfoBase.Data
                             htmlContent.Append("        <td width=\"155\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                             htmlContent.Append("            <p align=\"left\">" + Encode(scr.Changes) + "</p>");
                             htmlContent.Append("        </td>");
-                            htmlContent.Append("        <td width=\"214\" valign =\"top\" align=\"left height=\"147\" rowspan=\"2\">");
+                            htmlContent.Append("        <td width=\"214\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                             htmlContent.Append("            <p align=\"left\">" + Encode(scr.TestPreparation) + "</p>");
                             htmlContent.Append("        </td>");
-                            htmlContent.Append("        <td width=\"307\" valign =\"top\" align=\"left height=\"147\" rowspan=\"2\">");
+                            htmlContent.Append("        <td width=\"307\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                             htmlContent.Append("            <p align=\"left\">" + Encode(scr.TestExecution) + "</p>");
                             htmlContent.Append("        </td>");
                             htmlContent.Append("        <td width=\"307\" height=\"147\" valign =\"top\" align=\"left\" rowspan=\"2\">" + Encode(scr.TestResults) + "</td>");
@@ -433,8 +434,8 @@ namespace XMLInfoBase.Data
 
                         }
                     }
-                    htmlContent.Append("</table>");
                 }
+                htmlContent.Append("</table>");
 
             }
 
@@ -490,8 +491,7 @@ namespace XMLInfoBase.Data
                     htmlContent.Append("    </tr>");
 
 
-                    // When the matching version has a null Scrs, nothing is returned for it. The
-                    // loop goes on, and the method ends by returning an empty string.
+                    // When the matching version has a null Scrs, only its header is returned.
                     if (version.Scrs != null)
                     {
                         htmlContent.Append("    <tr height=\"6\">");
@@ -548,10 +548,10 @@ namespace XMLInfoBase.Data
                                 htmlContent.Append("        <td width=\"155\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                                 htmlContent.Append("            <p align=\"left\">" + Encode(scr.Changes) + "</p>");
                                 htmlContent.Append("        </td>");
-                                htmlContent.Append("        <td width=\"214\" valign =\"top\" align=\"left height=\"147\" rowspan=\"2\">");
+                                htmlContent.Append("        <td width=\"214\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                                 htmlContent.Append("            <p align=\"left\">" + Encode(scr.TestPreparation) + "</p>");
                                 htmlContent.Append("        </td>");
-                                htmlContent.Append("        <td width=\"307\" valign =\"top\" align=\"left height=\"147\" rowspan=\"2\">");
+                                htmlContent.Append("        <td width=\"307\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                                 htmlContent.Append("            <p align=\"left\">" + Encode(scr.TestExecution) + "</p>");
                                 htmlContent.Append("        </td>");
                                 htmlContent.Append("        <td width=\"307\" height=\"147\" valign =\"top\" align=\"left\" rowspan=\"2\">" + Encode(scr.TestResults) + "</td>");
@@ -566,13 +566,13 @@ namespace XMLInfoBase.Data
 
                             }
                         }
-                        htmlContent.Append("</table>");
-
-
-                        // The method returns at the first match, so later versions with the same
-                        // name are never rendered.
-                        return htmlContent.ToString();
                     }
+                    htmlContent.Append("</table>");
+
+
+                    // The method returns at the first match, so later versions with the same
+                    // name are never rendered.
+                    return htmlContent.ToString();
                 }
 
             }
@@ -580,7 +580,7 @@ namespace XMLInfoBase.Data
 
 
             // An empty string means that no version with that name was found before the first null
-            // slot, or that the match had no SCR array.
+            // slot.
             return "";
         }
         /// <summary>
@@ -814,10 +814,10 @@ namespace XMLInfoBase.Data
                                 htmlContent.Append("        <td width=\"155\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                                 htmlContent.Append("            <p align=\"left\">" + Encode(scr.Changes) + "</p>");
                                 htmlContent.Append("        </td>");
-                                htmlContent.Append("        <td width=\"214\" valign =\"top\" align=\"left height=\"147\" rowspan=\"2\">");
+                                htmlContent.Append("        <td width=\"214\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                                 htmlContent.Append("            <p align=\"left\">" + Encode(scr.TestPreparation) + "</p>");
                                 htmlContent.Append("        </td>");
-                                htmlContent.Append("        <td width=\"307\" valign =\"top\" align=\"left height=\"147\" rowspan=\"2\">");
+                                htmlContent.Append("        <td width=\"307\" valign =\"top\" align=\"left\" height=\"147\" rowspan=\"2\">");
                                 htmlContent.Append("            <p align=\"left\">" + Encode(scr.TestExecution) + "</p>");
                                 htmlContent.Append("        </td>");
                                 htmlContent.Append("        <td width=\"307\" height=\"147\" valign =\"top\" align=\"left\" rowspan=\"2\">" + Encode(scr.TestResults) + "</td>");

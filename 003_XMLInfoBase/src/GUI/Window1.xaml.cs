@@ -278,13 +278,13 @@ namespace XMLInfoBase.GUI
             this.toolStripVersionAddNew});
       this.contextMenuVersion.Name = "contextMenuVersion";
       this.contextMenuVersion.Size = new System.Drawing.Size(167, 26);
-      this.contextMenuVersion.Click += new System.EventHandler(this.contextMenuVersionAddStep_Click);
       // 
       // toolStripVersionAddNew
       // 
       this.toolStripVersionAddNew.Name = "toolStripVersionAddNew";
       this.toolStripVersionAddNew.Size = new System.Drawing.Size(166, 22);
       this.toolStripVersionAddNew.Text = "Add New Version";
+      this.toolStripVersionAddNew.Click += new System.EventHandler(this.contextMenuVersionAddStep_Click);
       // 
       // checkBoxSaveAsBin
       // 

@@ -647,7 +647,7 @@ namespace XMLInfoBase.GUI
                         if (m_deliverablesList.Add(fi.FullName))
                         {
                             li.Add(fi.FullName);
-                            li.Add(fi.LastWriteTime.ToShortDateString());
+                            li.Add(fi.LastWriteTime.ToString());
                             li.Add(fi.Length.ToString());
                             ListViewItem lvi = new ListViewItem(li.ToArray());
                             lvi.Name = fi.FullName;
@@ -708,7 +708,7 @@ namespace XMLInfoBase.GUI
             saveFileOutput.Title = "Where do you want to save the file?";
             if (textBoxOutputFile.Text.Trim().Length > 0)
             {
-                saveFileOutput.InitialDirectory = textBoxOutputFile.Text.Trim();
+                saveFileOutput.InitialDirectory = Path.GetDirectoryName(textBoxOutputFile.Text.Trim());
             }
             else
             {
@@ -776,12 +776,11 @@ namespace XMLInfoBase.GUI
                 filesInDir = filesInDir.Concat(dir.GetFiles(@"*.dat", SearchOption.AllDirectories)).ToArray();
 
                 toolStripStatusFilesFound.Text = "Listed Files: " + filesInDir.Length;
+                // The active stores are reset with the grid, so an empty folder leaves none of
+                // the previous folder's stores.
+                m_activeDataStores.Clear();
                 if (filesInDir.Length > 0)
                 {
-                    // The active stores are only reset when at least one file is found, so an
-                    // empty folder leaves the previous stores in place while the grid shows no
-                    // rows.
-                    m_activeDataStores.Clear();
                     foreach (FileInfo fi in filesInDir)
                     {
                         if ((fi.Attributes & FileAttributes.Directory) != FileAttributes.Directory)
@@ -835,12 +834,16 @@ namespace XMLInfoBase.GUI
                 toolStripStatusFilesSelected.Text = "Selected Files: " + m_toolStripStatusFilesSelected;
                 gridFilesGridView.ClearSelection();
                 updateVersions();
-                // The generate button is only enabled here, never disabled, so after a scan with
-                // no usable files it keeps whatever state it had before.
+                // As in the Use toggle, the generate button follows the count of selected files.
                 if (m_toolStripStatusFilesSelected > 0)
                 {
                     buttonGenereate.Enabled = true;
                     buttonGenereate.Text = "GENERATE";
+                }
+                else
+                {
+                    buttonGenereate.Enabled = false;
+                    buttonGenereate.Text = "Select\nFiles First!";
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -860,22 +863,19 @@ namespace XMLInfoBase.GUI
                 return;
             string fileNameToLoad = m_gridFilesDataTable.Rows[e.RowIndex]["Full Path"].ToString();
             m_paraminfo.FileName = Path.GetFileName(fileNameToLoad);
-            // Path receives only the drive root of the file, for example "C:\" for
-            // "C:\docs\a.xml", not its folder.
-            m_paraminfo.Path = Path.GetPathRoot(fileNameToLoad);
+            m_paraminfo.Path = Path.GetDirectoryName(fileNameToLoad);
             m_paraminfo.FileExists = true;
             m_paraminfo.FileEmpty = false;
             try
             {
                 m_dataStore = new DataStore(this, fileNameToLoad);
                 FileInfo fi = new FileInfo(fileNameToLoad);
-                // The extension test is case sensitive, so a file ending in ".XML" matches neither
-                // branch and the store stays as constructed before Resurect runs.
-                if (fi.Extension == ".xml")
+                // The extension test ignores case, so a file ending in ".XML" loads as XML.
+                if (fi.Extension.ToLower() == ".xml")
                 {
                     m_dataStore = DataStore.deSerialiseDataStoreFromXml(m_dataStore);
                 }
-                else if (fi.Extension == ".dat")
+                else if (fi.Extension.ToLower() == ".dat")
                 {
                     m_dataStore = DataStore.deSerialiseDataStoreFromBin(m_dataStore);
                 }

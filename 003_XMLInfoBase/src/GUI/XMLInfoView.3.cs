@@ -36,9 +36,7 @@ namespace XMLInfoBase.GUI
 
             //Start Deserialization Process in order to load the data for further reuse!
             m_paraminfo.FileName = Path.GetFileName(fullPathName);
-            // Path.GetPathRoot keeps only the root, so "C:\docs\a.xml" stores "C:\" here, not the
-            // containing folder.
-            m_paraminfo.Path = Path.GetPathRoot(fullPathName);
+            m_paraminfo.Path = Path.GetDirectoryName(fullPathName);
             m_paraminfo.FileExists = true;
             m_paraminfo.FileEmpty = false;
 
@@ -50,13 +48,12 @@ namespace XMLInfoBase.GUI
                 m_dataStore = new DataStore(this, fullPathName);
 
                 FileInfo fi = new FileInfo(fullPathName);
-                // The extension check is case-sensitive, so "A.XML" matches neither branch and the
-                // constructed store is used as is.
-                if (fi.Extension == ".xml")
+                // The extension check ignores case, so "A.XML" loads as XML.
+                if (fi.Extension.ToLower() == ".xml")
                 {
                     m_dataStore = DataStore.deSerialiseDataStoreFromXml(m_dataStore);
                 }
-                if (fi.Extension == ".dat")
+                if (fi.Extension.ToLower() == ".dat")
                 {
                     m_dataStore = DataStore.deSerialiseDataStoreFromBin(m_dataStore);
                 }
@@ -577,8 +574,7 @@ namespace XMLInfoBase.GUI
 
         private void buttonExportConfig_Click(object sender, EventArgs e)
         {
-            // If the dialog is cancelled, the export still runs using this default name, relative
-            // to the working directory.
+            // The name the dialog offers; a cancelled dialog exports nothing.
             string fileName = "XmlInfoConfig.xml";
 
             saveFileOutput.CheckFileExists = false;
@@ -590,6 +586,10 @@ namespace XMLInfoBase.GUI
             if (saveFileOutput.ShowDialog() == DialogResult.OK)
             {
                 fileName = saveFileOutput.FileName;
+            }
+            else
+            {
+                return;
             }
 
             try

@@ -259,7 +259,7 @@ namespace XMLInfoBase.GUI
 				FileInfo fileToSerialise = new FileInfo(paramInfo.FileName);
 				string extension = ".xml";
 
-				if ((fileToSerialise.Extension == ".xml") || (fileToSerialise.Extension == ".dat"))
+				if ((fileToSerialise.Extension.ToLower() == ".xml") || (fileToSerialise.Extension.ToLower() == ".dat"))
 				{
 					extension = "";
 				}
@@ -273,20 +273,26 @@ namespace XMLInfoBase.GUI
 				{
 					try
 					{
-						if (fileToSerialise.Extension == ".xml")
+						if (fileToSerialise.Extension.ToLower() == ".xml")
 						{
 							m_dataStore = DataStore.deSerialiseDataStoreFromXml(m_dataStore);
 						}
-						else if (fileToSerialise.Extension == ".dat")
+						else if (fileToSerialise.Extension.ToLower() == ".dat")
 						{
 							m_dataStore = DataStore.deSerialiseDataStoreFromBin(m_dataStore);
 						}
 
-						m_dataStore.Resurect(this);
 						m_dataStore.FullFileName = m_saveFileFullName;
+						m_dataStore.Resurect(this);
 					}
-					catch (Exception)
+					catch (Exception ex)
 					{
+						MessageBox.Show(
+							"Exception cought while trying to deserialize :" + Environment.NewLine +
+							m_saveFileFullName + Environment.NewLine +
+							ex.Message + Environment.NewLine +
+							(ex.InnerException != null ? "More More Info:" + Environment.NewLine + ex.InnerException.Message : "")
+							, "Unexpected behaviour", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					}
 
 					restrictAccess();

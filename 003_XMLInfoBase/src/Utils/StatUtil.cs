@@ -7,8 +7,9 @@ namespace XMLInfoBase.Utils {
     public class StatUtil
     {
         /// <summary>
-        /// Holds the process from the latest startProc call only; each new start replaces it, so
-        /// the stop methods act on the most recent one.
+        /// Holds the process from the latest startProc call only; each new start releases and
+        /// replaces it, so the stop methods act on the most recent one. It is null before any
+        /// start, after a failed one, and when the file went to a program already running.
         /// </summary>
         private static Process m_myProc;
 
@@ -21,6 +22,9 @@ namespace XMLInfoBase.Utils {
         public static void startProc(string fileToHandle) 
         {
             try{
+                if (m_myProc != null)
+                    m_myProc.Dispose();
+                m_myProc = null;
                 // Process.Start opens the file with the program associated with its extension; on
                 // Unix, Mono would run the file itself, so the desktop's xdg-open is handed it.
                 if (Environment.OSVersion.Platform == PlatformID.Unix)
@@ -39,7 +43,8 @@ namespace XMLInfoBase.Utils {
         /// </summary>
         public static void stopProcWin() 
         {
-            m_myProc.CloseMainWindow();
+            if (m_myProc != null)
+                m_myProc.CloseMainWindow();
         }
        
         /// <summary>
@@ -47,7 +52,9 @@ namespace XMLInfoBase.Utils {
         /// </summary>
         public static void stopProcConsole() 
         {
-            m_myProc.CloseMainWindow();
+            // A console process has no main window to close.
+            if (m_myProc != null && !m_myProc.HasExited)
+                m_myProc.Kill();
         }
 
         /// <summary>

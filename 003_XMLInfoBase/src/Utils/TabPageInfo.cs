@@ -54,9 +54,10 @@ namespace XMLInfoBase.Utils
         public TabPageInfo(TabPage page, String pageName, String pageDescription)
         {
             m_pageName = pageName;
-            m_pageDescription = pageDescription;
             m_page = page;
             setDescription();
+            // The given description replaces the one setDescription picks.
+            m_pageDescription = pageDescription;
             m_objects = new List<object>();
         }
         //=================================================

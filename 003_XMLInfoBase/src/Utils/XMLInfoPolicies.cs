@@ -146,7 +146,15 @@ namespace XMLInfoBase.Utils
         {
             if (LoadFromFile)
             {
+                // The serializer builds the loaded policies through this constructor: that one
+                // takes the settings and the file's values, and loads nothing itself.
+                LoadFromFile = false;
                 m_instance = deSerialiseFromXml();
+                // A missing or unreadable file leaves the settings' values, as without a file.
+                if (m_instance == null)
+                {
+                    Reload();
+                }
             }
             else
             {
