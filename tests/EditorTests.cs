@@ -43,7 +43,7 @@ namespace XMLInfoTests
 
         static TreeNode AddVersion(XMLInfoView view, string name)
         {
-            TreeNode node = AddUnder(view, view.treeViewVersions, view.treeViewVersions.Nodes[0], "contextMenuVersionAddStep_Click", name, null);
+            TreeNode node = AddUnder(view, view.treeViewVersions, view.treeViewVersions.Nodes[0], "toolStripVersionAddNew_Click", name, null);
             Ui.Call(view, "treeViewVersions_AfterLabelEdit", view.treeViewVersions, new NodeLabelEditEventArgs(node, name));
             return node;
         }
@@ -130,7 +130,7 @@ namespace XMLInfoTests
 
         static void Save(XMLInfoView view, bool asXml)
         {
-            Ui.Get<RadioButton>(view, asXml ? "checkBoxSaveAsXml" : "checkBoxSaveAsBin").Checked = true;
+            Ui.Get<RadioButton>(view, asXml ? "radioButtonSaveAsXml" : "radioButtonSaveAsBin").Checked = true;
             Ui.Call(view, "buttonSave_Click", null, EventArgs.Empty);
         }
 

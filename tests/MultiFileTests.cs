@@ -62,7 +62,7 @@ namespace XMLInfoTests
             Ui.Get<ComboBox>(view, "comboBoxCriteriaSelection").SelectedItem = report;
             Ui.Get<ComboBox>(view, "comboBoxAvailableVersions").SelectedItem = version;
             Ui.Get<TextBox>(view, "textBoxOutputFile").Text = output;
-            Assert.Null(Ui.MessageOf(() => Ui.Call(view, "buttonGenereate_Click", null, EventArgs.Empty)));
+            Assert.Null(Ui.MessageOf(() => Ui.Call(view, "buttonGenerate_Click", null, EventArgs.Empty)));
             return output;
         }
 
@@ -101,7 +101,7 @@ namespace XMLInfoTests
             Assert.Equal(dat + "\n", File.ReadAllText(opened));
 
             view.textBoxModuleName.Text = "";
-            Ui.Call(view, "dataGridViewFiles_RowHeaderMouseClick", null,
+            Ui.Call(view, "gridFilesGridView_RowHeaderMouseClick", null,
                 new DataGridViewCellMouseEventArgs(-1, Row(view, dat), 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             Assert.Equal("B", view.textBoxModuleName.Text);
             Close(view);
@@ -118,24 +118,24 @@ namespace XMLInfoTests
                 + "<xsl:template match=\"/\"><html><xsl:for-each select=\"//ConfigurationStep\"><p><xsl:value-of select=\"ValueOfProperty\"/></p></xsl:for-each></html></xsl:template></xsl:stylesheet>");
 
             XMLInfoView view = OpenFolder(dir);
-            view.textBoxFleNameCss.Text = "site.css";
-            view.textBoxFleNameXslt.Text = "";
+            view.textBoxFileNameCss.Text = "site.css";
+            view.textBoxFileNameXslt.Text = "";
             XMLInfoPolicies.Instance.StyleSheet = "site.css";
 
             // Each HTML choice needs only its own file.
             Ui.Get<RadioButton>(view, "radioButtonUseCss").Checked = true;
-            string css = File.ReadAllText(Generate(view, Path.Combine(outDir, "css"), "checkBoxHtml", "Configuration Instructions", "1.0") + ".html");
+            string css = File.ReadAllText(Generate(view, Path.Combine(outDir, "css"), "radioButtonHtml", "Configuration Instructions", "1.0") + ".html");
             // The files have no deliverables: each still gets its header.
-            string deliverables = File.ReadAllText(Generate(view, Path.Combine(outDir, "deliverables"), "checkBoxHtml", "Deliverables List", "1.0") + ".html");
+            string deliverables = File.ReadAllText(Generate(view, Path.Combine(outDir, "deliverables"), "radioButtonHtml", "Deliverables List", "1.0") + ".html");
             Assert.Contains("Module Name:&nbsp;&nbsp;A", deliverables);
             Assert.Contains("Module Name:&nbsp;&nbsp;B", deliverables);
-            view.textBoxFleNameXslt.Text = xslt;
-            view.textBoxFleNameCss.Text = "";
+            view.textBoxFileNameXslt.Text = xslt;
+            view.textBoxFileNameCss.Text = "";
             Ui.Get<RadioButton>(view, "radioButtonUseXslt").Checked = true;
-            string transformed = File.ReadAllText(Generate(view, Path.Combine(outDir, "xslt"), "checkBoxHtml", "Configuration Instructions", "1.0") + ".html");
-            string xml = File.ReadAllText(Generate(view, Path.Combine(outDir, "report"), "checkBoxXml", "Configuration Instructions", "1.0") + ".xml");
-            string bin = File.ReadAllText(Generate(view, Path.Combine(outDir, "report"), "checkBoxBin", "Configuration Instructions", "1.0") + ".dat");
-            string txt = File.ReadAllText(Generate(view, Path.Combine(outDir, "report"), "checkBoxTxt", "Configuration Instructions", "1.0") + ".txt");
+            string transformed = File.ReadAllText(Generate(view, Path.Combine(outDir, "xslt"), "radioButtonHtml", "Configuration Instructions", "1.0") + ".html");
+            string xml = File.ReadAllText(Generate(view, Path.Combine(outDir, "report"), "radioButtonXml", "Configuration Instructions", "1.0") + ".xml");
+            string bin = File.ReadAllText(Generate(view, Path.Combine(outDir, "report"), "radioButtonBin", "Configuration Instructions", "1.0") + ".dat");
+            string txt = File.ReadAllText(Generate(view, Path.Combine(outDir, "report"), "radioButtonTxt", "Configuration Instructions", "1.0") + ".txt");
 
             Assert.Contains("href=\"site.css\"", css);
             foreach (string report in new[] { css, transformed, xml, bin, txt })
@@ -159,10 +159,10 @@ namespace XMLInfoTests
             Store(Path.Combine(dir, "c.xml"), "C", "2.0");
 
             XMLInfoView view = OpenFolder(dir);
-            Ui.Call(view, "dataGridViewFiles_CellContentClick", null, new DataGridViewCellEventArgs(0, Row(view, unticked)));
+            Ui.Call(view, "gridFilesGridView_CellContentClick", null, new DataGridViewCellEventArgs(0, Row(view, unticked)));
             Assert.Equal("Files selected: 2  ", Ui.Get<Label>(view, "toolStripStatusFilesSelected").Text);
 
-            string report = File.ReadAllText(Generate(view, Path.Combine(outDir, "r"), "checkBoxTxt", "What's New Report", "1.0") + ".txt");
+            string report = File.ReadAllText(Generate(view, Path.Combine(outDir, "r"), "radioButtonTxt", "What's New Report", "1.0") + ".txt");
             Assert.Contains("A changes", report);
             Assert.DoesNotContain("B changes", report);
             Assert.DoesNotContain("C changes", report);

@@ -50,7 +50,7 @@ namespace XMLInfoBase.GUI
       this.toolStripRemoveConfig = new System.Windows.Forms.ToolStripMenuItem();
       this.contextMenuVersion = new System.Windows.Forms.ContextMenuStrip(this.components);
       this.toolStripVersionAddNew = new System.Windows.Forms.ToolStripMenuItem();
-      this.checkBoxSaveAsBin = new System.Windows.Forms.RadioButton();
+      this.radioButtonSaveAsBin = new System.Windows.Forms.RadioButton();
       this.folderBrowserDir = new System.Windows.Forms.FolderBrowserDialog();
       this.saveFileOutput = new System.Windows.Forms.SaveFileDialog();
       this.openFileDialog = new System.Windows.Forms.OpenFileDialog();
@@ -78,7 +78,7 @@ namespace XMLInfoBase.GUI
       this.imageListVersions = new System.Windows.Forms.ImageList(this.components);
       this.richTextBoxChangesVersion = new System.Windows.Forms.RichTextBox();
       this.labelSpecDoc = new System.Windows.Forms.Label();
-      this.labelSysyAdminDoc = new System.Windows.Forms.Label();
+      this.labelSysAdminDoc = new System.Windows.Forms.Label();
       this.labelDateVersion = new System.Windows.Forms.Label();
       this.label19 = new System.Windows.Forms.Label();
       this.labelAuthorVersion = new System.Windows.Forms.Label();
@@ -132,7 +132,7 @@ namespace XMLInfoBase.GUI
       this.buttonSave = new System.Windows.Forms.Button();
       this.timerProgress = new System.Windows.Forms.Timer(this.components);
       this.panel1 = new System.Windows.Forms.Panel();
-      this.checkBoxSaveAsXml = new System.Windows.Forms.RadioButton();
+      this.radioButtonSaveAsXml = new System.Windows.Forms.RadioButton();
       this.panel2 = new System.Windows.Forms.Panel();
       this.groupBox3 = new System.Windows.Forms.GroupBox();
       this.radioButtonXslt = new System.Windows.Forms.RadioButton();
@@ -155,7 +155,7 @@ namespace XMLInfoBase.GUI
       this.buttonConfigFind = new System.Windows.Forms.Button();
       this.tabPageReports = new System.Windows.Forms.TabPage();
       this.checkBoxOpenAfterGenerate = new System.Windows.Forms.CheckBox();
-      this.buttonGenereate = new System.Windows.Forms.Button();
+      this.buttonGenerate = new System.Windows.Forms.Button();
       this.textBoxGenerateInfo = new System.Windows.Forms.TextBox();
       this.textBoxOutputFile = new System.Windows.Forms.TextBox();
       this.label7 = new System.Windows.Forms.Label();
@@ -164,17 +164,17 @@ namespace XMLInfoBase.GUI
       this.labelNumberOfModules = new System.Windows.Forms.Label();
       this.label21 = new System.Windows.Forms.Label();
       this.groupBox5 = new System.Windows.Forms.GroupBox();
-      this.checkBoxHtml = new System.Windows.Forms.RadioButton();
-      this.checkBoxBin = new System.Windows.Forms.RadioButton();
+      this.radioButtonHtml = new System.Windows.Forms.RadioButton();
+      this.radioButtonBin = new System.Windows.Forms.RadioButton();
       this.groupBoxHtmlChoices = new System.Windows.Forms.GroupBox();
       this.buttonSearchXslt = new System.Windows.Forms.Button();
-      this.textBoxFleNameXslt = new System.Windows.Forms.TextBox();
+      this.textBoxFileNameXslt = new System.Windows.Forms.TextBox();
       this.radioButtonUseXslt = new System.Windows.Forms.RadioButton();
       this.radioButtonUseCss = new System.Windows.Forms.RadioButton();
       this.buttonSearchCss = new System.Windows.Forms.Button();
-      this.textBoxFleNameCss = new System.Windows.Forms.TextBox();
-      this.checkBoxXml = new System.Windows.Forms.RadioButton();
-      this.checkBoxTxt = new System.Windows.Forms.RadioButton();
+      this.textBoxFileNameCss = new System.Windows.Forms.TextBox();
+      this.radioButtonXml = new System.Windows.Forms.RadioButton();
+      this.radioButtonTxt = new System.Windows.Forms.RadioButton();
       this.label8 = new System.Windows.Forms.Label();
       this.label6 = new System.Windows.Forms.Label();
       this.comboBoxCriteriaSelection = new System.Windows.Forms.ComboBox();
@@ -284,18 +284,18 @@ namespace XMLInfoBase.GUI
       this.toolStripVersionAddNew.Name = "toolStripVersionAddNew";
       this.toolStripVersionAddNew.Size = new System.Drawing.Size(166, 22);
       this.toolStripVersionAddNew.Text = "Add New Version";
-      this.toolStripVersionAddNew.Click += new System.EventHandler(this.contextMenuVersionAddStep_Click);
+      this.toolStripVersionAddNew.Click += new System.EventHandler(this.toolStripVersionAddNew_Click);
       // 
-      // checkBoxSaveAsBin
+      // radioButtonSaveAsBin
       // 
-      this.checkBoxSaveAsBin.AutoSize = true;
-      this.checkBoxSaveAsBin.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-      this.checkBoxSaveAsBin.Location = new System.Drawing.Point(157, 7);
-      this.checkBoxSaveAsBin.Name = "checkBoxSaveAsBin";
-      this.checkBoxSaveAsBin.Size = new System.Drawing.Size(39, 17);
-      this.checkBoxSaveAsBin.TabIndex = 5;
-      this.checkBoxSaveAsBin.Text = "bin";
-      this.checkBoxSaveAsBin.UseVisualStyleBackColor = true;
+      this.radioButtonSaveAsBin.AutoSize = true;
+      this.radioButtonSaveAsBin.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+      this.radioButtonSaveAsBin.Location = new System.Drawing.Point(157, 7);
+      this.radioButtonSaveAsBin.Name = "radioButtonSaveAsBin";
+      this.radioButtonSaveAsBin.Size = new System.Drawing.Size(39, 17);
+      this.radioButtonSaveAsBin.TabIndex = 5;
+      this.radioButtonSaveAsBin.Text = "bin";
+      this.radioButtonSaveAsBin.UseVisualStyleBackColor = true;
       // 
       // contextMenuFiles
       // 
@@ -329,7 +329,7 @@ namespace XMLInfoBase.GUI
       this.tabPageVersions.Controls.Add(this.treeViewVersions);
       this.tabPageVersions.Controls.Add(this.richTextBoxChangesVersion);
       this.tabPageVersions.Controls.Add(this.labelSpecDoc);
-      this.tabPageVersions.Controls.Add(this.labelSysyAdminDoc);
+      this.tabPageVersions.Controls.Add(this.labelSysAdminDoc);
       this.tabPageVersions.Controls.Add(this.labelDateVersion);
       this.tabPageVersions.Controls.Add(this.label19);
       this.tabPageVersions.Controls.Add(this.labelAuthorVersion);
@@ -583,15 +583,15 @@ namespace XMLInfoBase.GUI
       this.labelSpecDoc.TabIndex = 11;
       this.labelSpecDoc.Text = "Spec";
       // 
-      // labelSysyAdminDoc
+      // labelSysAdminDoc
       // 
-      this.labelSysyAdminDoc.AutoSize = true;
-      this.labelSysyAdminDoc.ForeColor = System.Drawing.SystemColors.ActiveCaption;
-      this.labelSysyAdminDoc.Location = new System.Drawing.Point(174, 56);
-      this.labelSysyAdminDoc.Name = "labelSysyAdminDoc";
-      this.labelSysyAdminDoc.Size = new System.Drawing.Size(36, 13);
-      this.labelSysyAdminDoc.TabIndex = 10;
-      this.labelSysyAdminDoc.Text = "Admin";
+      this.labelSysAdminDoc.AutoSize = true;
+      this.labelSysAdminDoc.ForeColor = System.Drawing.SystemColors.ActiveCaption;
+      this.labelSysAdminDoc.Location = new System.Drawing.Point(174, 56);
+      this.labelSysAdminDoc.Name = "labelSysAdminDoc";
+      this.labelSysAdminDoc.Size = new System.Drawing.Size(36, 13);
+      this.labelSysAdminDoc.TabIndex = 10;
+      this.labelSysAdminDoc.Text = "Admin";
       // 
       // labelDateVersion
       // 
@@ -1259,26 +1259,26 @@ namespace XMLInfoBase.GUI
       // 
       this.panel1.BackColor = System.Drawing.SystemColors.GradientActiveCaption;
       this.panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-      this.panel1.Controls.Add(this.checkBoxSaveAsXml);
-      this.panel1.Controls.Add(this.checkBoxSaveAsBin);
+      this.panel1.Controls.Add(this.radioButtonSaveAsXml);
+      this.panel1.Controls.Add(this.radioButtonSaveAsBin);
       this.panel1.Controls.Add(this.buttonSave);
       this.panel1.Location = new System.Drawing.Point(8, 257);
       this.panel1.Name = "panel1";
       this.panel1.Size = new System.Drawing.Size(205, 32);
       this.panel1.TabIndex = 20;
       // 
-      // checkBoxSaveAsXml
+      // radioButtonSaveAsXml
       // 
-      this.checkBoxSaveAsXml.AutoSize = true;
-      this.checkBoxSaveAsXml.Checked = true;
-      this.checkBoxSaveAsXml.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-      this.checkBoxSaveAsXml.Location = new System.Drawing.Point(115, 7);
-      this.checkBoxSaveAsXml.Name = "checkBoxSaveAsXml";
-      this.checkBoxSaveAsXml.Size = new System.Drawing.Size(40, 17);
-      this.checkBoxSaveAsXml.TabIndex = 3;
-      this.checkBoxSaveAsXml.TabStop = true;
-      this.checkBoxSaveAsXml.Text = "xml";
-      this.checkBoxSaveAsXml.UseVisualStyleBackColor = true;
+      this.radioButtonSaveAsXml.AutoSize = true;
+      this.radioButtonSaveAsXml.Checked = true;
+      this.radioButtonSaveAsXml.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+      this.radioButtonSaveAsXml.Location = new System.Drawing.Point(115, 7);
+      this.radioButtonSaveAsXml.Name = "radioButtonSaveAsXml";
+      this.radioButtonSaveAsXml.Size = new System.Drawing.Size(40, 17);
+      this.radioButtonSaveAsXml.TabIndex = 3;
+      this.radioButtonSaveAsXml.TabStop = true;
+      this.radioButtonSaveAsXml.Text = "xml";
+      this.radioButtonSaveAsXml.UseVisualStyleBackColor = true;
       // 
       // panel2
       // 
@@ -1557,7 +1557,7 @@ namespace XMLInfoBase.GUI
       // tabPageReports
       // 
       this.tabPageReports.Controls.Add(this.checkBoxOpenAfterGenerate);
-      this.tabPageReports.Controls.Add(this.buttonGenereate);
+      this.tabPageReports.Controls.Add(this.buttonGenerate);
       this.tabPageReports.Controls.Add(this.textBoxGenerateInfo);
       this.tabPageReports.Controls.Add(this.textBoxOutputFile);
       this.tabPageReports.Controls.Add(this.label7);
@@ -1586,16 +1586,16 @@ namespace XMLInfoBase.GUI
       this.checkBoxOpenAfterGenerate.Text = "Open Report";
       this.checkBoxOpenAfterGenerate.UseVisualStyleBackColor = false;
       // 
-      // buttonGenereate
+      // buttonGenerate
       // 
-      this.buttonGenereate.Location = new System.Drawing.Point(331, 45);
-      this.buttonGenereate.Name = "buttonGenereate";
-      this.buttonGenereate.Size = new System.Drawing.Size(75, 23);
-      this.buttonGenereate.TabIndex = 19;
-      this.buttonGenereate.Text = "Generate Report";
-      this.toolTip.SetToolTip(this.buttonGenereate, "Generate the selected report.");
-      this.buttonGenereate.UseVisualStyleBackColor = true;
-      this.buttonGenereate.Click += new System.EventHandler(this.buttonGenereate_Click);
+      this.buttonGenerate.Location = new System.Drawing.Point(331, 45);
+      this.buttonGenerate.Name = "buttonGenerate";
+      this.buttonGenerate.Size = new System.Drawing.Size(75, 23);
+      this.buttonGenerate.TabIndex = 19;
+      this.buttonGenerate.Text = "Generate Report";
+      this.toolTip.SetToolTip(this.buttonGenerate, "Generate the selected report.");
+      this.buttonGenerate.UseVisualStyleBackColor = true;
+      this.buttonGenerate.Click += new System.EventHandler(this.buttonGenerate_Click);
       // 
       // textBoxGenerateInfo
       // 
@@ -1680,11 +1680,11 @@ namespace XMLInfoBase.GUI
       // 
       // groupBox5
       // 
-      this.groupBox5.Controls.Add(this.checkBoxHtml);
-      this.groupBox5.Controls.Add(this.checkBoxBin);
+      this.groupBox5.Controls.Add(this.radioButtonHtml);
+      this.groupBox5.Controls.Add(this.radioButtonBin);
       this.groupBox5.Controls.Add(this.groupBoxHtmlChoices);
-      this.groupBox5.Controls.Add(this.checkBoxXml);
-      this.groupBox5.Controls.Add(this.checkBoxTxt);
+      this.groupBox5.Controls.Add(this.radioButtonXml);
+      this.groupBox5.Controls.Add(this.radioButtonTxt);
       this.groupBox5.Location = new System.Drawing.Point(0, 102);
       this.groupBox5.Name = "groupBox5";
       this.groupBox5.Size = new System.Drawing.Size(306, 107);
@@ -1692,41 +1692,41 @@ namespace XMLInfoBase.GUI
       this.groupBox5.TabStop = false;
       this.groupBox5.Text = "Select Output Format";
       // 
-      // checkBoxHtml
+      // radioButtonHtml
       // 
-      this.checkBoxHtml.AutoSize = true;
-      this.checkBoxHtml.Checked = true;
-      this.checkBoxHtml.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-      this.checkBoxHtml.Location = new System.Drawing.Point(13, 21);
-      this.checkBoxHtml.Name = "checkBoxHtml";
-      this.checkBoxHtml.Size = new System.Drawing.Size(44, 17);
-      this.checkBoxHtml.TabIndex = 31;
-      this.checkBoxHtml.TabStop = true;
-      this.checkBoxHtml.Text = "html";
-      this.checkBoxHtml.UseVisualStyleBackColor = true;
-      this.checkBoxHtml.CheckedChanged += new System.EventHandler(this.checkBoxHtml_CheckedChanged);
+      this.radioButtonHtml.AutoSize = true;
+      this.radioButtonHtml.Checked = true;
+      this.radioButtonHtml.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+      this.radioButtonHtml.Location = new System.Drawing.Point(13, 21);
+      this.radioButtonHtml.Name = "radioButtonHtml";
+      this.radioButtonHtml.Size = new System.Drawing.Size(44, 17);
+      this.radioButtonHtml.TabIndex = 31;
+      this.radioButtonHtml.TabStop = true;
+      this.radioButtonHtml.Text = "html";
+      this.radioButtonHtml.UseVisualStyleBackColor = true;
+      this.radioButtonHtml.CheckedChanged += new System.EventHandler(this.radioButtonHtml_CheckedChanged);
       // 
-      // checkBoxBin
+      // radioButtonBin
       // 
-      this.checkBoxBin.AutoSize = true;
-      this.checkBoxBin.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-      this.checkBoxBin.Location = new System.Drawing.Point(159, 21);
-      this.checkBoxBin.Name = "checkBoxBin";
-      this.checkBoxBin.Size = new System.Drawing.Size(39, 17);
-      this.checkBoxBin.TabIndex = 30;
-      this.checkBoxBin.Text = "bin";
-      this.checkBoxBin.UseVisualStyleBackColor = true;
+      this.radioButtonBin.AutoSize = true;
+      this.radioButtonBin.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+      this.radioButtonBin.Location = new System.Drawing.Point(159, 21);
+      this.radioButtonBin.Name = "radioButtonBin";
+      this.radioButtonBin.Size = new System.Drawing.Size(39, 17);
+      this.radioButtonBin.TabIndex = 30;
+      this.radioButtonBin.Text = "bin";
+      this.radioButtonBin.UseVisualStyleBackColor = true;
       // 
       // groupBoxHtmlChoices
       // 
       this.groupBoxHtmlChoices.AccessibleRole = System.Windows.Forms.AccessibleRole.None;
       this.groupBoxHtmlChoices.BackColor = System.Drawing.Color.Transparent;
       this.groupBoxHtmlChoices.Controls.Add(this.buttonSearchXslt);
-      this.groupBoxHtmlChoices.Controls.Add(this.textBoxFleNameXslt);
+      this.groupBoxHtmlChoices.Controls.Add(this.textBoxFileNameXslt);
       this.groupBoxHtmlChoices.Controls.Add(this.radioButtonUseXslt);
       this.groupBoxHtmlChoices.Controls.Add(this.radioButtonUseCss);
       this.groupBoxHtmlChoices.Controls.Add(this.buttonSearchCss);
-      this.groupBoxHtmlChoices.Controls.Add(this.textBoxFleNameCss);
+      this.groupBoxHtmlChoices.Controls.Add(this.textBoxFileNameCss);
       this.groupBoxHtmlChoices.Enabled = false;
       this.groupBoxHtmlChoices.Location = new System.Drawing.Point(0, 39);
       this.groupBoxHtmlChoices.Name = "groupBoxHtmlChoices";
@@ -1748,13 +1748,13 @@ namespace XMLInfoBase.GUI
       this.buttonSearchXslt.UseVisualStyleBackColor = true;
       this.buttonSearchXslt.Click += new System.EventHandler(this.buttonSearchXslt_Click);
       // 
-      // textBoxFleNameXslt
+      // textBoxFileNameXslt
       // 
-      this.textBoxFleNameXslt.BackColor = System.Drawing.SystemColors.Window;
-      this.textBoxFleNameXslt.Location = new System.Drawing.Point(114, 42);
-      this.textBoxFleNameXslt.Name = "textBoxFleNameXslt";
-      this.textBoxFleNameXslt.Size = new System.Drawing.Size(167, 20);
-      this.textBoxFleNameXslt.TabIndex = 34;
+      this.textBoxFileNameXslt.BackColor = System.Drawing.SystemColors.Window;
+      this.textBoxFileNameXslt.Location = new System.Drawing.Point(114, 42);
+      this.textBoxFileNameXslt.Name = "textBoxFileNameXslt";
+      this.textBoxFileNameXslt.Size = new System.Drawing.Size(167, 20);
+      this.textBoxFileNameXslt.TabIndex = 34;
       // 
       // radioButtonUseXslt
       // 
@@ -1792,35 +1792,35 @@ namespace XMLInfoBase.GUI
       this.buttonSearchCss.UseVisualStyleBackColor = false;
       this.buttonSearchCss.Click += new System.EventHandler(this.buttonSearchCss_Click);
       // 
-      // textBoxFleNameCss
+      // textBoxFileNameCss
       // 
-      this.textBoxFleNameCss.BackColor = System.Drawing.SystemColors.Window;
-      this.textBoxFleNameCss.Location = new System.Drawing.Point(114, 15);
-      this.textBoxFleNameCss.Name = "textBoxFleNameCss";
-      this.textBoxFleNameCss.Size = new System.Drawing.Size(167, 20);
-      this.textBoxFleNameCss.TabIndex = 30;
+      this.textBoxFileNameCss.BackColor = System.Drawing.SystemColors.Window;
+      this.textBoxFileNameCss.Location = new System.Drawing.Point(114, 15);
+      this.textBoxFileNameCss.Name = "textBoxFileNameCss";
+      this.textBoxFileNameCss.Size = new System.Drawing.Size(167, 20);
+      this.textBoxFileNameCss.TabIndex = 30;
       // 
-      // checkBoxXml
+      // radioButtonXml
       // 
-      this.checkBoxXml.AutoSize = true;
-      this.checkBoxXml.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-      this.checkBoxXml.Location = new System.Drawing.Point(231, 21);
-      this.checkBoxXml.Name = "checkBoxXml";
-      this.checkBoxXml.Size = new System.Drawing.Size(40, 17);
-      this.checkBoxXml.TabIndex = 29;
-      this.checkBoxXml.Text = "xml";
-      this.checkBoxXml.UseVisualStyleBackColor = true;
+      this.radioButtonXml.AutoSize = true;
+      this.radioButtonXml.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+      this.radioButtonXml.Location = new System.Drawing.Point(231, 21);
+      this.radioButtonXml.Name = "radioButtonXml";
+      this.radioButtonXml.Size = new System.Drawing.Size(40, 17);
+      this.radioButtonXml.TabIndex = 29;
+      this.radioButtonXml.Text = "xml";
+      this.radioButtonXml.UseVisualStyleBackColor = true;
       // 
-      // checkBoxTxt
+      // radioButtonTxt
       // 
-      this.checkBoxTxt.AutoSize = true;
-      this.checkBoxTxt.ForeColor = System.Drawing.SystemColors.MenuHighlight;
-      this.checkBoxTxt.Location = new System.Drawing.Point(90, 21);
-      this.checkBoxTxt.Name = "checkBoxTxt";
-      this.checkBoxTxt.Size = new System.Drawing.Size(36, 17);
-      this.checkBoxTxt.TabIndex = 28;
-      this.checkBoxTxt.Text = "txt";
-      this.checkBoxTxt.UseVisualStyleBackColor = true;
+      this.radioButtonTxt.AutoSize = true;
+      this.radioButtonTxt.ForeColor = System.Drawing.SystemColors.MenuHighlight;
+      this.radioButtonTxt.Location = new System.Drawing.Point(90, 21);
+      this.radioButtonTxt.Name = "radioButtonTxt";
+      this.radioButtonTxt.Size = new System.Drawing.Size(36, 17);
+      this.radioButtonTxt.TabIndex = 28;
+      this.radioButtonTxt.Text = "txt";
+      this.radioButtonTxt.UseVisualStyleBackColor = true;
       // 
       // label8
       // 
@@ -1968,10 +1968,10 @@ namespace XMLInfoBase.GUI
       this.gridFilesGridView.Size = new System.Drawing.Size(413, 190);
       this.gridFilesGridView.TabIndex = 13;
       this.gridFilesGridView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.gridFilesGridView_MouseDown);
-      this.gridFilesGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewFiles_CellContentDoubleClick);
-      this.gridFilesGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dataGridViewFiles_DataError);
-      this.gridFilesGridView.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGridViewFiles_RowHeaderMouseClick);
-      this.gridFilesGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridViewFiles_CellContentClick);
+      this.gridFilesGridView.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridFilesGridView_CellDoubleClick);
+      this.gridFilesGridView.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.gridFilesGridView_DataError);
+      this.gridFilesGridView.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gridFilesGridView_RowHeaderMouseClick);
+      this.gridFilesGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridFilesGridView_CellContentClick);
       // 
       // toolStripStatusFilesValid
       // 
@@ -2056,7 +2056,7 @@ namespace XMLInfoBase.GUI
       this.DoubleBuffered = true;
       this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.Fixed3D;
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.XMLIndoView_FormClosing);
+      this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.XMLInfoView_FormClosing);
       this.MaximizeBox = false;
       this.Name = "XMLInfoView";
       this.SizeGripStyle = System.Windows.Forms.SizeGripStyle.Hide;

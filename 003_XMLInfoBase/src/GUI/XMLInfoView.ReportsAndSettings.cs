@@ -105,22 +105,22 @@ namespace XMLInfoBase.GUI
         {
         }
 
-        private void dataGridViewFiles_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        private void gridFilesGridView_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
         }
 
-        private void checkBoxHtml_CheckedChanged(object sender, EventArgs e)
+        private void radioButtonHtml_CheckedChanged(object sender, EventArgs e)
         {
-            groupBoxHtmlChoices.Enabled = checkBoxHtml.Checked;
+            groupBoxHtmlChoices.Enabled = radioButtonHtml.Checked;
         }
 
         private void buttonSearchCss_Click(object sender, EventArgs e)
         {
             buttonSearchCss.BackgroundImage = XMLInfoBase.Properties.Resources.OpenFolder;
 
-            if (textBoxFleNameCss.Text.Trim().Length > 0)
+            if (textBoxFileNameCss.Text.Trim().Length > 0)
             {
-                FileInfo f = new FileInfo(textBoxFleNameCss.Text);
+                FileInfo f = new FileInfo(textBoxFileNameCss.Text);
                 if (f.Exists)
                 {
                     openFileDialog.InitialDirectory = f.DirectoryName;
@@ -132,8 +132,8 @@ namespace XMLInfoBase.GUI
             openFileDialog.FileName = "";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                textBoxFleNameCss.Text = openFileDialog.FileName;
-                XMLInfoPolicies.Instance.StyleSheet = textBoxFleNameCss.Text;
+                textBoxFileNameCss.Text = openFileDialog.FileName;
+                XMLInfoPolicies.Instance.StyleSheet = textBoxFileNameCss.Text;
             }
 
             buttonSearchCss.BackgroundImage = XMLInfoBase.Properties.Resources.ClosedFolder;
@@ -143,9 +143,9 @@ namespace XMLInfoBase.GUI
         {
             buttonSearchXslt.BackgroundImage = XMLInfoBase.Properties.Resources.OpenFolder;
 
-            if (textBoxFleNameXslt.Text.Trim().Length > 0)
+            if (textBoxFileNameXslt.Text.Trim().Length > 0)
             {
-                FileInfo f = new FileInfo(textBoxFleNameXslt.Text);
+                FileInfo f = new FileInfo(textBoxFileNameXslt.Text);
                 if (f.Exists)
                 {
                     openFileDialog.InitialDirectory = f.DirectoryName;
@@ -157,15 +157,15 @@ namespace XMLInfoBase.GUI
             openFileDialog.FileName = "";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                textBoxFleNameXslt.Text = openFileDialog.FileName;
-                XMLInfoPolicies.Instance.XsltFile = textBoxFleNameXslt.Text;
+                textBoxFileNameXslt.Text = openFileDialog.FileName;
+                XMLInfoPolicies.Instance.XsltFile = textBoxFileNameXslt.Text;
             }
 
             buttonSearchXslt.BackgroundImage = XMLInfoBase.Properties.Resources.ClosedFolder;
         }
 
         //Specifications Tab
-        private void buttonGenereate_Click(object sender, EventArgs e)
+        private void buttonGenerate_Click(object sender, EventArgs e)
         {
             string partial = textBoxOutputFile.Text.Trim();
            
@@ -177,10 +177,10 @@ namespace XMLInfoBase.GUI
                 message += "The output file name is not set. Fix it try again!\n"; 
             }
 
-            if (!checkBoxHtml.Checked
-                && !checkBoxTxt.Checked
-                && !checkBoxBin.Checked
-                && !checkBoxXml.Checked)
+            if (!radioButtonHtml.Checked
+                && !radioButtonTxt.Checked
+                && !radioButtonBin.Checked
+                && !radioButtonXml.Checked)
             {
                 message += "At least one Output Format should be selected. Select one and try again!\n"; 
             }
@@ -196,12 +196,12 @@ namespace XMLInfoBase.GUI
             }
 
             // HTML output needs the XSLT or the CSS file that its radio button chooses.
-            if (checkBoxHtml.Checked && radioButtonUseXslt.Checked && textBoxFleNameXslt.Text.Length <= 0)
+            if (radioButtonHtml.Checked && radioButtonUseXslt.Checked && textBoxFileNameXslt.Text.Length <= 0)
             {
                 message += "For this output you have to set an XSLT file to be used! Select one and try again!\n";
             }
             
-            if (checkBoxHtml.Checked && radioButtonUseCss.Checked && textBoxFleNameCss.Text.Length <= 0)
+            if (radioButtonHtml.Checked && radioButtonUseCss.Checked && textBoxFileNameCss.Text.Length <= 0)
             {
                 message += "For this output you have to set an CSS file to be used! Select one and try again!\n";
             }
@@ -214,8 +214,8 @@ namespace XMLInfoBase.GUI
 
             // Only the last extension is stripped. For example, "out.v1.html" becomes "out.v1",
             // and "out" is kept whole. Each format then appends its own extension.
-            FileInfo fileSettings = new FileInfo(partial);
-            if (fileSettings.Extension.Length > 0)
+            FileInfo outputFileInfo = new FileInfo(partial);
+            if (outputFileInfo.Extension.Length > 0)
             {
                 partial = partial.Remove(partial.LastIndexOf("."));
             }
@@ -255,7 +255,7 @@ namespace XMLInfoBase.GUI
             // The extensions accumulate on partial. With HTML and XML both ticked, the XML file is
             // named "out.html.xml". With every format ticked, the last one is
             // "out.html.xml.dat.txt".
-            if (checkBoxHtml.Checked)
+            if (radioButtonHtml.Checked)
             {
                 partial += ".html";
                 if (radioButtonUseCss.Checked)
@@ -268,105 +268,105 @@ namespace XMLInfoBase.GUI
                         // In the XSLT branch the builder writes its own output based on partial,
                         // which already ends in ".html". The transform is applied after the report
                         // body is built.
-                        BuilderXml builXml = new BuilderXml(partial, forSpecification);
+                        BuilderXml builderXml = new BuilderXml(partial, forSpecification);
 
                         if (comboBoxCriteriaSelection.Text == "Bugs Fixed Report")
                         {
-                            builXml.BuildXmlReportBugsFixed();
+                            builderXml.BuildXmlReportBugsFixed();
                         }
 
                         if (comboBoxCriteriaSelection.Text == "System Requirements")
                         {
-                            builXml.BuildXmlReportSystemRequirements();
+                            builderXml.BuildXmlReportSystemRequirements();
                         }
 
                         if (comboBoxCriteriaSelection.Text == "Configuration Instructions")
                         {
-                            builXml.BuildXmlReportConfigurationInstructions();
+                            builderXml.BuildXmlReportConfigurationInstructions();
                         }
 
                         if (comboBoxCriteriaSelection.Text == "Installation Instructions")
                         {
-                            builXml.BuildXmlReportInstallationInstructions();
+                            builderXml.BuildXmlReportInstallationInstructions();
                         }
 
                         if (comboBoxCriteriaSelection.Text == "Testing Instructions")
                         {
-                            builXml.BuildXmlReportTestingInstructions();
+                            builderXml.BuildXmlReportTestingInstructions();
                         }
 
                         if (comboBoxCriteriaSelection.Text == "What's New Report")
                         {
-                            builXml.BuildXmlReportWhatsNew();
+                            builderXml.BuildXmlReportWhatsNew();
                         }
 
                         if (comboBoxCriteriaSelection.Text == "Changes Report")
                         {
-                            builXml.BuildXmlReportChanges();
+                            builderXml.BuildXmlReportChanges();
                         }
 
                         if (comboBoxCriteriaSelection.Text == "Deliverables List")
                         {
-                            builXml.BuildXmlReportDeliverables();
+                            builderXml.BuildXmlReportDeliverables();
                         }
 
-                        builXml.ApplyTransformation(textBoxFleNameXslt.Text);
+                        builderXml.ApplyTransformation(textBoxFileNameXslt.Text);
                     }
             }
 
-            if (checkBoxXml.Checked)
+            if (radioButtonXml.Checked)
             {
                 partial += ".xml";
-                BuilderXml builXml = new BuilderXml(partial, forSpecification);
+                BuilderXml builderXml = new BuilderXml(partial, forSpecification);
 
                 if (comboBoxCriteriaSelection.Text == "Bugs Fixed Report")
                 {
-                    builXml.BuildXmlReportBugsFixed();
+                    builderXml.BuildXmlReportBugsFixed();
                 }
 
                 if (comboBoxCriteriaSelection.Text == "System Requirements")
                 {
-                    builXml.BuildXmlReportSystemRequirements();
+                    builderXml.BuildXmlReportSystemRequirements();
                 }
 
                 if (comboBoxCriteriaSelection.Text == "Configuration Instructions")
                 {
-                    builXml.BuildXmlReportConfigurationInstructions();
+                    builderXml.BuildXmlReportConfigurationInstructions();
                 }
 
                 if (comboBoxCriteriaSelection.Text == "Installation Instructions")
                 {
-                    builXml.BuildXmlReportInstallationInstructions();
+                    builderXml.BuildXmlReportInstallationInstructions();
                 }
 
                 if (comboBoxCriteriaSelection.Text == "Testing Instructions")
                 {
-                    builXml.BuildXmlReportTestingInstructions();
+                    builderXml.BuildXmlReportTestingInstructions();
                 }
 
                 if (comboBoxCriteriaSelection.Text == "What's New Report")
                 {
-                    builXml.BuildXmlReportWhatsNew();
+                    builderXml.BuildXmlReportWhatsNew();
                 }
 
                 if (comboBoxCriteriaSelection.Text == "Changes Report")
                 {
-                    builXml.BuildXmlReportChanges();
+                    builderXml.BuildXmlReportChanges();
                 }
 
                 if (comboBoxCriteriaSelection.Text == "Deliverables List")
                 {
-                    builXml.BuildXmlReportDeliverables();
+                    builderXml.BuildXmlReportDeliverables();
                 }
             }
 
-            if (checkBoxBin.Checked)
+            if (radioButtonBin.Checked)
             {
                 partial += ".dat";
                 saveReportFile(partial, ref reportDocument);
             }
 
-            if (checkBoxTxt.Checked)
+            if (radioButtonTxt.Checked)
             {
                 partial += ".txt";
                 saveReportFile(partial, ref reportDocument);
@@ -390,7 +390,7 @@ namespace XMLInfoBase.GUI
         /// </summary>
         private string buildReportDocument(string versionName, List<DataStore> forSpecification)
         {
-            BuilderHtml buildHtml = new BuilderHtml(XMLInfoPolicies.Instance.StyleSheet);
+            BuilderHtml builderHtml = new BuilderHtml(XMLInfoPolicies.Instance.StyleSheet);
 
             // Configuration and installation reports receive the bare report type as their
             // caption. The others get the version appended.
@@ -400,42 +400,42 @@ namespace XMLInfoBase.GUI
             // silently produces no report content.
             if (comboBoxCriteriaSelection.Text == "Bugs Fixed Report")
             {
-                return buildHtml.BuildHtmlReportBugsFixed(caption, versionName, forSpecification);
+                return builderHtml.BuildHtmlReportBugsFixed(caption, versionName, forSpecification);
             }
 
             if (comboBoxCriteriaSelection.Text == "Changes Report")
             {
-                return buildHtml.BuildHtmlReportChanges(caption, versionName, forSpecification);
+                return builderHtml.BuildHtmlReportChanges(caption, versionName, forSpecification);
             }
 
             if (comboBoxCriteriaSelection.Text == "Configuration Instructions")
             {
-                return buildHtml.BuildHtmlReportConfigurationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
+                return builderHtml.BuildHtmlReportConfigurationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
             }
 
             if (comboBoxCriteriaSelection.Text == "Installation Instructions")
             {
-                return buildHtml.BuildHtmlReportInstallationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
+                return builderHtml.BuildHtmlReportInstallationInstructions(comboBoxCriteriaSelection.Text, versionName, forSpecification);
             }
 
             if (comboBoxCriteriaSelection.Text == "Testing Instructions")
             {
-                return buildHtml.BuildHtmlReportTestingInstructions(caption, versionName, forSpecification);
+                return builderHtml.BuildHtmlReportTestingInstructions(caption, versionName, forSpecification);
             }
 
             if (comboBoxCriteriaSelection.Text == "What's New Report")
             {
-                return buildHtml.BuildHtmlReportWhatsNew(caption, versionName, forSpecification);
+                return builderHtml.BuildHtmlReportWhatsNew(caption, versionName, forSpecification);
             }
 
             if (comboBoxCriteriaSelection.Text == "Deliverables List" )
             {
-                return buildHtml.BuildHtmlDeliverables(caption, versionName, forSpecification);
+                return builderHtml.BuildHtmlDeliverables(caption, versionName, forSpecification);
             }
 
             if (comboBoxCriteriaSelection.Text == "System Requirements")
             {
-                return buildHtml.BuildHtmlSystemRequirements(caption, versionName, forSpecification);
+                return builderHtml.BuildHtmlSystemRequirements(caption, versionName, forSpecification);
             }
 
             return "";
@@ -708,10 +708,10 @@ namespace XMLInfoBase.GUI
 
             // The combo gets a sorted copy. Rebinding it resets its selection, which raises the
             // version selection handler.
-            List<string> fieldsList = new List<string>(m_uniqueVersions);
-            fieldsList.Sort();
+            List<string> sortedVersions = new List<string>(m_uniqueVersions);
+            sortedVersions.Sort();
 
-            comboBoxAvailableVersions.DataSource = fieldsList;
+            comboBoxAvailableVersions.DataSource = sortedVersions;
         }
 
         private bool fileHasVersion(string fullFileName, string version)

@@ -256,8 +256,8 @@ namespace XMLInfoBase.GUI
         }
 
         #region Handle Context Menus local events
-        // 1) Handle Version tree events
-        private void contextMenuVersionAddStep_Click(object sender, EventArgs e)
+        // Handle Version tree events
+        private void toolStripVersionAddNew_Click(object sender, EventArgs e)
         {
             TrackingInfo ti = new TrackingInfo();
             ti.Author = WindowsIdentity.GetCurrent().Name.Split('\\').Last();
@@ -280,7 +280,7 @@ namespace XMLInfoBase.GUI
             treeViewVersions.SelectedNode = newNode;
         }
 
-        // 1) Handle SCR events
+        // Handle SCR events
         private void toolStripVersionAddNewSCR_Click(object sender, EventArgs e)
         {
             SCRInfo scrInfo = new SCRInfo();
@@ -479,7 +479,7 @@ namespace XMLInfoBase.GUI
         /// </summary>
         public void fillInFromTag()
         {
-            TrackingInfo _ti = null;
+            TrackingInfo ti = null;
             if (m_selectedNode.Name == "SCR")
             {
                 SCRInfo si = (SCRInfo)m_selectedNode.Tag;
@@ -495,15 +495,15 @@ namespace XMLInfoBase.GUI
             }
             else if (m_selectedNode.Name == "VERSION" || m_selectedNode.Name == "Start")
             {
-                _ti = (TrackingInfo)m_selectedNode.Tag;
-                labelAuthorVersion.Text = _ti.Author;
-                labelDateVersion.Text = _ti.Date.ToLongDateString();
-                textBoxSpecDoc.Text = _ti.SpecDocName;
-                textBoxSysAdminDoc.Text = _ti.SysAdminDocName;
-                richTextBoxChangesVersion.Text = _ti.Changes;
+                ti = (TrackingInfo)m_selectedNode.Tag;
+                labelAuthorVersion.Text = ti.Author;
+                labelDateVersion.Text = ti.Date.ToLongDateString();
+                textBoxSpecDoc.Text = ti.SpecDocName;
+                textBoxSysAdminDoc.Text = ti.SysAdminDocName;
+                richTextBoxChangesVersion.Text = ti.Changes;
                 // For versions the node text is pushed into the Tag, the opposite direction from
                 // SCR nodes, where the Tag's identifier overwrites the node text.
-                _ti.VersionName = m_selectedNode.Text;
+                ti.VersionName = m_selectedNode.Text;
                 panelSCR.Visible = false;
             }
         }
@@ -526,13 +526,13 @@ namespace XMLInfoBase.GUI
             }
             else if (m_selectedNode.Name == @"VERSION" || m_selectedNode.Name == @"Start")
             {
-                TrackingInfo _ti = (TrackingInfo)m_selectedNode.Tag;
-                _ti.Changes = richTextBoxChangesVersion.Text;
-                _ti.Author = labelAuthorVersion.Text;
-                _ti.Date = DateTime.Parse(labelDateVersion.Text);
-                _ti.SpecDocName = textBoxSpecDoc.Text;
-                _ti.SysAdminDocName = textBoxSysAdminDoc.Text;
-                _ti.VersionName = m_selectedNode.Text;
+                TrackingInfo ti = (TrackingInfo)m_selectedNode.Tag;
+                ti.Changes = richTextBoxChangesVersion.Text;
+                ti.Author = labelAuthorVersion.Text;
+                ti.Date = DateTime.Parse(labelDateVersion.Text);
+                ti.SpecDocName = textBoxSpecDoc.Text;
+                ti.SysAdminDocName = textBoxSysAdminDoc.Text;
+                ti.VersionName = m_selectedNode.Text;
             }
         }
 
@@ -837,13 +837,13 @@ namespace XMLInfoBase.GUI
                 // As in the Use toggle, the generate button follows the count of selected files.
                 if (m_toolStripStatusFilesSelected > 0)
                 {
-                    buttonGenereate.Enabled = true;
-                    buttonGenereate.Text = "GENERATE";
+                    buttonGenerate.Enabled = true;
+                    buttonGenerate.Text = "GENERATE";
                 }
                 else
                 {
-                    buttonGenereate.Enabled = false;
-                    buttonGenereate.Text = "Select\nFiles First!";
+                    buttonGenerate.Enabled = false;
+                    buttonGenerate.Text = "Select\nFiles First!";
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -857,7 +857,7 @@ namespace XMLInfoBase.GUI
         /// <summary>
         /// Called when the row selector is pressed...
         /// </summary>
-        private void dataGridViewFiles_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        private void gridFilesGridView_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (!rowIsValid(e.RowIndex))
                 return;
@@ -900,13 +900,13 @@ namespace XMLInfoBase.GUI
         /// <summary>
         /// Handle double clicking on a row - just toss it to the file load callback
         /// </summary>
-        private void dataGridViewFiles_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gridFilesGridView_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             m_dataGridViewFilesSelectedRow = e.RowIndex;
             toolStripMenuFilesLoad_Click(sender, e);
         }
 
-        private void dataGridViewFiles_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void gridFilesGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // The row is recorded before validation, so an invalid index, such as -1 for the
             // header, is kept as the last selected row.
@@ -939,13 +939,13 @@ namespace XMLInfoBase.GUI
                 updateVersions();
                 if (m_toolStripStatusFilesSelected > 0)
                 {
-                    buttonGenereate.Enabled = true;
-                    buttonGenereate.Text = "GENERATE";
+                    buttonGenerate.Enabled = true;
+                    buttonGenerate.Text = "GENERATE";
                 }
                 else
                 {
-                    buttonGenereate.Enabled = false;
-                    buttonGenereate.Text = "Select\nFiles First!";
+                    buttonGenerate.Enabled = false;
+                    buttonGenerate.Text = "Select\nFiles First!";
                 }
             }
         }

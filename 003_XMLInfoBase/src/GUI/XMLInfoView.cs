@@ -54,7 +54,7 @@ namespace XMLInfoBase.GUI
 		// Controls
 		// -------------------------------------------------------
 		private System.ComponentModel.IContainer components;
-		private RadioButton checkBoxSaveAsBin;
+		private RadioButton radioButtonSaveAsBin;
 		private ContextMenuStrip contextMenuVersion;
 		private ToolStripMenuItem toolStripVersionAddNew;
 		private FolderBrowserDialog folderBrowserDir;
@@ -88,7 +88,7 @@ namespace XMLInfoBase.GUI
 		private Button buttonSave;
 		private Timer timerProgress;
 		private Panel panel1;
-		private RadioButton checkBoxSaveAsXml;
+		private RadioButton radioButtonSaveAsXml;
 		private Panel panel2;
 		private CheckBox checkBoxExportAsText;
 		private CheckBox checkBoxExportAsHtml;
@@ -99,7 +99,7 @@ namespace XMLInfoBase.GUI
 		private Label label9;
 		public Label labelXMLInfoVersion;
 		private Label labelSpecDoc;
-		private Label labelSysyAdminDoc;
+		private Label labelSysAdminDoc;
 		public TextBox textBoxSysAdminDoc;
 		public TextBox textBoxSpecDoc;
 		private ContextMenuStrip contextMenuVersionSCR;
@@ -167,7 +167,7 @@ namespace XMLInfoBase.GUI
 		private Button buttonConfigFind;
 		private TabPage tabPageSpace;
 		private TabPage tabPageReports;
-		private Button buttonGenereate;
+		private Button buttonGenerate;
 		private TextBox textBoxOutputFile;
 		private Label label7;
 		private Button buttonOutputFileSave;
@@ -175,17 +175,17 @@ namespace XMLInfoBase.GUI
 		private Label labelNumberOfModules;
 		private Label label21;
 		private GroupBox groupBox5;
-		private RadioButton checkBoxHtml;
-		private RadioButton checkBoxBin;
+		private RadioButton radioButtonHtml;
+		private RadioButton radioButtonBin;
 		private GroupBox groupBoxHtmlChoices;
 		private Button buttonSearchXslt;
-		public TextBox textBoxFleNameXslt;
+		public TextBox textBoxFileNameXslt;
 		private RadioButton radioButtonUseXslt;
 		private RadioButton radioButtonUseCss;
 		private Button buttonSearchCss;
-		public TextBox textBoxFleNameCss;
-		private RadioButton checkBoxXml;
-		private RadioButton checkBoxTxt;
+		public TextBox textBoxFileNameCss;
+		private RadioButton radioButtonXml;
+		private RadioButton radioButtonTxt;
 		private Label label8;
 		private Label label6;
 		private ComboBox comboBoxCriteriaSelection;
@@ -251,8 +251,8 @@ namespace XMLInfoBase.GUI
 					ParseFolder(folderBrowserDir.SelectedPath);
 				}  
 
-				checkBoxHtml.Checked = true;
-				groupBoxHtmlChoices.Enabled = checkBoxHtml.Checked;
+				radioButtonHtml.Checked = true;
+				groupBoxHtmlChoices.Enabled = radioButtonHtml.Checked;
 			}
 			else
 			{
@@ -514,8 +514,8 @@ namespace XMLInfoBase.GUI
 
 			BindConfigItems();
 
-			textBoxFleNameCss.Text	= XMLInfoPolicies.Instance.StyleSheet;
-			textBoxFleNameXslt.Text = XMLInfoPolicies.Instance.XsltFile;
+			textBoxFileNameCss.Text	= XMLInfoPolicies.Instance.StyleSheet;
+			textBoxFileNameXslt.Text = XMLInfoPolicies.Instance.XsltFile;
 
 			richTextBoxTestPreparation.Location = new System.Drawing.Point(1, 145);
 			richTextBoxTestPreparation.Size = new System.Drawing.Size(351, 65);
@@ -539,7 +539,7 @@ namespace XMLInfoBase.GUI
 		#region XMLInfoView form
 
 		//---------------------------------
-		private void XMLIndoView_FormClosing(object sender, FormClosingEventArgs e)
+		private void XMLInfoView_FormClosing(object sender, FormClosingEventArgs e)
 		{
 			if (XMLInfoPolicies.Instance.IsDirty)
 			{
@@ -581,11 +581,11 @@ namespace XMLInfoBase.GUI
 
 			m_dataStore.PrepareToSerialise(this);
 
-			if (checkBoxSaveAsXml.Checked == true)
+			if (radioButtonSaveAsXml.Checked == true)
 			{
 				DataStore.serialiseDataStoreToXml(m_dataStore);
 			}
-			if (checkBoxSaveAsBin.Checked == true)
+			if (radioButtonSaveAsBin.Checked == true)
 			{
 				DataStore.serialiseDataStoreToBin(m_dataStore);
 			}
