@@ -31,9 +31,9 @@ namespace XMLInfoAddin
             
             // The resource name is the assembly name followed directly by the file name, with no
             // dot between them; a mismatch makes the stream null and Load throws.
-            string my_addin_file = Assembly.GetExecutingAssembly().GetName().Name + "XMLInfoAddin.addin";
+            string addinFile = Assembly.GetExecutingAssembly().GetName().Name + "XMLInfoAddin.addin";
 
-            using (System.IO.Stream contentStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(my_addin_file))
+            using (System.IO.Stream contentStream = Assembly.GetExecutingAssembly().GetManifestResourceStream(addinFile))
             {
                 addinXml = XDocument.Load(XmlReader.Create(contentStream));
             }
@@ -51,7 +51,7 @@ namespace XMLInfoAddin
                 }
                 // The rewritten XML goes to the file that Uninstall deletes, beside this assembly.
                 string result = addinXml.ToString();
-                System.IO.File.WriteAllText(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), my_addin_file), result);
+                System.IO.File.WriteAllText(Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location), addinFile), result);
             }
         }
 
@@ -62,15 +62,15 @@ namespace XMLInfoAddin
             string assemblyPath = Context.Parameters["AssemblyPath"];
 
             // The file Install wrote beside this assembly, whatever the working directory is.
-            string my_addin_file = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
+            string addinFile = Path.Combine(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
                 Assembly.GetExecutingAssembly().GetName().Name + "XMLInfoAddin.addin");
 
             // Delete failures are swallowed so an uninstall never stops on this file.
             try
             {
-                if (System.IO.File.Exists(my_addin_file))
+                if (System.IO.File.Exists(addinFile))
                 {
-                    System.IO.File.Delete(my_addin_file);
+                    System.IO.File.Delete(addinFile);
                 }
             }
             catch (Exception)

@@ -93,12 +93,11 @@ namespace XMLInfoApp.GUI
             // find a readme file first..... under the root name as the text box holds it now
             m_rootFilename = textBoxFileRootName.Text;
             m_fileFound = false;
-            string filename = XMLInfoPolicies.Instance.LastSaveDir;
-            string lookForThT = m_rootFilename;
+            string lastSaveDir = XMLInfoPolicies.Instance.LastSaveDir;
             m_readmeFilename = m_rootFilename;
             
 
-            DirectoryInfo directory = new DirectoryInfo(filename);
+            DirectoryInfo directory = new DirectoryInfo(lastSaveDir);
 
             if (directory.Exists == false)
             {
@@ -110,8 +109,6 @@ namespace XMLInfoApp.GUI
             FileInfo[] directoryFiles = directory.GetFiles();
             foreach (FileInfo file in directoryFiles)
             {
-
-                lookForThT = file.Name;
                 // Matching is a case-insensitive substring test, so a root name of "info" also
                 // picks "myinfo.dat". An empty root name matches every file, and the first .xml or
                 // .dat in directory order wins.
@@ -122,7 +119,7 @@ namespace XMLInfoApp.GUI
                     if (file.Extension == ".xml" ||
                         file.Extension == ".dat")
                     {
-                        m_readmeFilename = lookForThT;
+                        m_readmeFilename = file.Name;
                         m_fileFound = true;
                         break;
                     }

@@ -53,7 +53,7 @@ namespace XMLInfoBase.Builders
             {
                 sb.Append(m_data[i].createTextContent());
             }
-            sb.Append(MaketextDocEnd());
+            sb.Append(MakeTextDocEnd());
             
             return sb.ToString();
         }
@@ -142,7 +142,7 @@ namespace XMLInfoBase.Builders
             return (CRLF + MakeH1(docTitle) + CRLF);
         }
         // ------------------------------------------------------------------
-        private static string MaketextDocEnd()
+        private static string MakeTextDocEnd()
         {
             return ("==========================    END DOC  ===========================" + CRLF);
         }

@@ -41,47 +41,47 @@ namespace XMLInfoBase.Builders
 
         #region CTOR current implementation
         // ---------------------------------------------------------------
-        public BuilderXml(string saveFileName, List<DataStore> holders)
+        public BuilderXml(string saveFileName, List<DataStore> stores)
         {
             m_saveFileName = saveFileName;
             m_dataStore = new DataStore();
 
             // ========================================================
 
-            foreach (var someStore in holders)
+            foreach (var store in stores)
             {
-                if (someStore.configSteps.configSteps != null)
+                if (store.configSteps.configSteps != null)
                 {
                     // Each store's entries go after those of the stores before it.
-                    m_dataStore.configSteps.configSteps = Append(m_dataStore.configSteps.configSteps, someStore.configSteps.configSteps);
+                    m_dataStore.configSteps.configSteps = Append(m_dataStore.configSteps.configSteps, store.configSteps.configSteps);
                 }
-                if (someStore.deliverables.deliverables != null)
+                if (store.deliverables.deliverables != null)
                 {
-                    m_dataStore.deliverables.deliverables = Append(m_dataStore.deliverables.deliverables, someStore.deliverables.deliverables);
+                    m_dataStore.deliverables.deliverables = Append(m_dataStore.deliverables.deliverables, store.deliverables.deliverables);
                 }
-                if (someStore.installation.prerequisiteSteps != null)
+                if (store.installation.prerequisiteSteps != null)
                 {
-                    m_dataStore.installation.prerequisiteSteps = Append(m_dataStore.installation.prerequisiteSteps, someStore.installation.prerequisiteSteps);
+                    m_dataStore.installation.prerequisiteSteps = Append(m_dataStore.installation.prerequisiteSteps, store.installation.prerequisiteSteps);
                 }
-                if (someStore.installation.installationSteps != null)
+                if (store.installation.installationSteps != null)
                 {
-                    m_dataStore.installation.installationSteps = Append(m_dataStore.installation.installationSteps, someStore.installation.installationSteps);
+                    m_dataStore.installation.installationSteps = Append(m_dataStore.installation.installationSteps, store.installation.installationSteps);
                 }
-                if (someStore.requirementsHardware.requirements != null)
+                if (store.requirementsHardware.requirements != null)
                 {
-                    m_dataStore.requirementsHardware.requirements = Append(m_dataStore.requirementsHardware.requirements, someStore.requirementsHardware.requirements);
+                    m_dataStore.requirementsHardware.requirements = Append(m_dataStore.requirementsHardware.requirements, store.requirementsHardware.requirements);
                 }
-                if (someStore.requirementsSoftware.requirements != null)
+                if (store.requirementsSoftware.requirements != null)
                 {
-                    m_dataStore.requirementsSoftware.requirements = Append(m_dataStore.requirementsSoftware.requirements, someStore.requirementsSoftware.requirements);
+                    m_dataStore.requirementsSoftware.requirements = Append(m_dataStore.requirementsSoftware.requirements, store.requirementsSoftware.requirements);
                 }
-                if (someStore.requirementsOther.requirements != null)
+                if (store.requirementsOther.requirements != null)
                 {
-                    m_dataStore.requirementsOther.requirements = Append(m_dataStore.requirementsOther.requirements, someStore.requirementsOther.requirements);
+                    m_dataStore.requirementsOther.requirements = Append(m_dataStore.requirementsOther.requirements, store.requirementsOther.requirements);
                 }
-                if (someStore.versions.versions != null)
+                if (store.versions.versions != null)
                 {
-                    m_dataStore.versions.versions = Append(m_dataStore.versions.versions, someStore.versions.versions);
+                    m_dataStore.versions.versions = Append(m_dataStore.versions.versions, store.versions.versions);
                 }
             } 
         }
@@ -277,7 +277,7 @@ namespace XMLInfoBase.Builders
         }
 
         #endregion CTOR current implementation
-        #region Uility Methods
+        #region Utility Methods
 
         // ------------------------------------------------------------------
         public void saveReport()

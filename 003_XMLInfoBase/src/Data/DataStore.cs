@@ -370,7 +370,7 @@ namespace XMLInfoBase.Data
             }
         }
 
-        #region Granulary reports
+        #region Granular reports
         // Changes Report
         public string getChangesReport(string version)
         {
@@ -387,13 +387,13 @@ namespace XMLInfoBase.Data
         public string getSystemRequirements(string version)
         {
             StringBuilder builder = new StringBuilder();
-            string softwar = requirementsSoftware.createHtmlSoftwareRequirements();
+            string software = requirementsSoftware.createHtmlSoftwareRequirements();
             string hardware = requirementsHardware.createHtmlHardwareRequirements();
             string other = requirementsOther.createHtmlOtherRequirements();
-            if (softwar.Length <= 0 && hardware.Length <= 0 && other.Length <= 0)
+            if (software.Length <= 0 && hardware.Length <= 0 && other.Length <= 0)
                 return "";
             builder.Append(projectDescription.createHtmlProjectName());
-            builder.Append(softwar);
+            builder.Append(software);
             builder.Append(hardware);
             builder.Append(other);
             return builder.ToString();

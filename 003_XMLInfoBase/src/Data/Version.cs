@@ -117,12 +117,12 @@ namespace XMLInfoBase.Data
                     version.ResizeScrs(vNode.Nodes.Count);
                     //clear all the SRC nodes
                     Array.Clear(version.Scrs, 0, version.Scrs.Length);
-                    for (int vScrdex = 0; vScrdex < vNode.Nodes.Count; vScrdex++)
+                    for (int scrIndex = 0; scrIndex < vNode.Nodes.Count; scrIndex++)
                     {
 
                         // The SCR order follows the order of the child nodes under the version
                         // node.
-                        version.Scrs[vScrdex] = (SCRInfo)vNode.Nodes[vScrdex].Tag;
+                        version.Scrs[scrIndex] = (SCRInfo)vNode.Nodes[scrIndex].Tag;
                     }
                 }
 
