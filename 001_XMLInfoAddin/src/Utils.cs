@@ -162,9 +162,9 @@ namespace XMLInfoAddin
             }
             catch (Exception e)
             {
-                System.Diagnostics.Trace.WriteLine(e.Message.ToString());
+                System.Diagnostics.Trace.WriteLine(e.Message);
                 MessageBox.Show("Failed adding the copyright header:\n" +
-                    e.Message.ToString(), "Copyright failure",
+                    e.Message, "Copyright failure",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -203,9 +203,9 @@ namespace XMLInfoAddin
             }
             catch (Exception e)
             {
-                System.Diagnostics.Trace.WriteLine(e.Message.ToString());
+                System.Diagnostics.Trace.WriteLine(e.Message);
                 MessageBox.Show("Failed replacing text in the file: " + filename +
-                    "\n" + e.Message.ToString(), "File change failure",
+                    "\n" + e.Message, "File change failure",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -220,8 +220,7 @@ namespace XMLInfoAddin
                 {
                     // The file goes into the project directory found by GetProjectInfo, not into
                     // the startup project's own path if that changed since.
-                    string readmeFileName = "";
-                    readmeFileName = System.IO.Path.Combine(m_projectPath, fileName);
+                    string readmeFileName = System.IO.Path.Combine(m_projectPath, fileName);
                     //Create an empty file first and then add that file to the project
                     StreamWriter sw = new StreamWriter(readmeFileName, false);
                     sw.Close();
@@ -230,7 +229,7 @@ namespace XMLInfoAddin
                 catch (Exception e)
                 {
                     MessageBox.Show("Failed adding new file: " + fileName + 
-                        "\n" + e.Message.ToString(), "File add failure",
+                        "\n" + e.Message, "File add failure",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -263,7 +262,7 @@ namespace XMLInfoAddin
                 catch (Exception e)
                 {
                     MessageBox.Show("Failed removing the file: " + fileName +
-                        "\n" + e.Message.ToString(), "File delete failure",
+                        "\n" + e.Message, "File delete failure",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
@@ -292,16 +291,14 @@ namespace XMLInfoAddin
                     m_projectPath = startupProject.FileName.Remove(startupProject.FileName.LastIndexOf(Path.DirectorySeparatorChar));
                     //Now search all items in project for the readme file
                     ProjectItems projectItems = startupProject.ProjectItems;
-                    string file;
                     foreach (ProjectItem item in projectItems)
                     {
-                        file = item.Name;
                         // A case-insensitive substring test, so "ReadmeOld.txt" also matches
                         // "Readme"; the first match in item order wins.
                         if (item.Name.ToUpper().Contains(rootFilename.ToUpper()))
                         {
                             m_fileExists = true;
-                            m_readmeFilename = file;
+                            m_readmeFilename = item.Name;
                             // Builds the path from the item name, so an item stored outside the
                             // project folder gives a missing-file error, which the catch shows.
                             FileInfo localFile = new FileInfo(m_projectPath + Path.DirectorySeparatorChar + m_readmeFilename);
@@ -318,7 +315,7 @@ namespace XMLInfoAddin
                 catch (Exception e)
                 {
                     MessageBox.Show("Failed get project information:\n" +
-                        e.Message.ToString(), "Projet info get failure",
+                        e.Message, "Projet info get failure",
                         MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -366,7 +363,7 @@ namespace XMLInfoAddin
 			    {
 				    result = project;
 			    }
-			    else if (project.Kind == "{66A26720-8FB5-11D2-AA7E-00C04F688DDE}")
+			    else if (project.Kind == ProjectKinds.vsProjectKindSolutionFolder)
 			    {
 				    foreach (ProjectItem projectItem in project.ProjectItems)
 				    {

@@ -187,7 +187,7 @@ namespace VisualStudioHost
         public StandInProject(string folderName, StandInProject nested)
         {
             Name = UniqueName = folderName;
-            Kind = "{66A26720-8FB5-11D2-AA7E-00C04F688DDE}";
+            Kind = EnvDTE80.ProjectKinds.vsProjectKindSolutionFolder;
             ProjectItems = new StandInItems(new object[] { new StandInItem(nested) });
         }
     }

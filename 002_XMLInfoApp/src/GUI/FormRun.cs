@@ -77,9 +77,9 @@ namespace XMLInfoApp.GUI
             ParamInfo paramInfo = new ParamInfo();
             paramInfo.Multi = true;
 
-            paramInfo.FileName = textBoxFileRootName.Text.ToString();
+            paramInfo.FileName = textBoxFileRootName.Text;
             // Set to the app. policies
-            XMLInfoPolicies.Instance.RootFilename = textBoxFileRootName.Text.ToString();
+            XMLInfoPolicies.Instance.RootFilename = textBoxFileRootName.Text;
 
             XMLInfoView aXMLInfoView = new XMLInfoView(paramInfo);
             aXMLInfoView.ShowDialog();

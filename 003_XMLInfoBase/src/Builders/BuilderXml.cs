@@ -114,7 +114,7 @@ namespace XMLInfoBase.Builders
             // Only the part after the last dot is dropped, so "a.b.xml" becomes "a.b.html"; a name
             // with no dot just gets ".html" appended.
             int indx = m_sourceFileName.LastIndexOf(".");
-            m_saveFileName = new string(m_sourceFileName.ToCharArray());
+            m_saveFileName = m_sourceFileName;
             if (indx >= 0)
                 m_saveFileName = m_saveFileName.Remove(indx);
             m_saveFileName += ".html";

@@ -243,18 +243,15 @@ namespace XMLInfoBase.Data
         {
             // re-initialize the configuration items
             configSteps = new NameValue[XMLInfoPolicies.Instance.MaxConfigurationItems];
-            // The freshly allocated array is already all nulls, so this clear has no further
-            // effect; slots past the tree's child count stay null and mark the end of the list.
-            Array.Clear(configSteps, 0, configSteps.Length);
+            // Slots past the tree's child count stay null and mark the end of the list.
 
             // The tree must have a root node, and the steps are its direct children in display
             // order. If there are more children than MaxConfigurationItems, indexing past the
             // array throws IndexOutOfRangeException.
             for (int i = 0; i < infoView.treeViewConfiguration.Nodes[0].Nodes.Count; i++)
             {
-                NameValue configItem = new NameValue(infoView.treeViewConfiguration.Nodes[0].Nodes[i].Text,
+                configSteps[i] = new NameValue(infoView.treeViewConfiguration.Nodes[0].Nodes[i].Text,
                                           (string)infoView.treeViewConfiguration.Nodes[0].Nodes[i].Tag);
-                configSteps[i] = configItem;
             }
         }
 
@@ -524,16 +521,14 @@ namespace XMLInfoBase.Data
                     {
                         // The step's descriptive text comes from the Tag, which must be a string
                         // or null.
-                        NameValue nameValue = new NameValue(setupNode.Nodes[j].Text, (string)setupNode.Nodes[j].Tag);
-                        prerequisiteSteps[j] = nameValue;
+                        prerequisiteSteps[j] = new NameValue(setupNode.Nodes[j].Text, (string)setupNode.Nodes[j].Tag);
                     }
                 }
                 else if (setupNode.Name == "Installation")
                 {
                     for (int j = 0; j < setupNode.Nodes.Count; j++)
                     {
-                        NameValue nameValue = new NameValue(setupNode.Nodes[j].Text, (string)setupNode.Nodes[j].Tag);
-                        installationSteps[j] = nameValue;
+                        installationSteps[j] = new NameValue(setupNode.Nodes[j].Text, (string)setupNode.Nodes[j].Tag);
                     }
                 }
             }

@@ -292,8 +292,7 @@ namespace XMLInfoBase.Data
         public void ExportToHtml(ParamInfo.UseExternal type)
         {
             int lastIndex    = m_fullFileName.LastIndexOf(".");
-            String fileName = new String(m_fullFileName.ToCharArray());
-            fileName = fileName.Remove(lastIndex);
+            String fileName = m_fullFileName.Remove(lastIndex);
             fileName += ".html";
             ExportToHtmlDo(type, fileName);
         }

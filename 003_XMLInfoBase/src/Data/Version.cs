@@ -102,7 +102,7 @@ namespace XMLInfoBase.Data
             {
                 // The version is stored one slot higher than its tree position. The node at index
                 // 0 is written to versions[1], and so on.
-                TreeNode vNode = (TreeNode)treeVersions.Nodes[vC];
+                TreeNode vNode = treeVersions.Nodes[vC];
                 TrackingInfo versionFromPage = (TrackingInfo)vNode.Tag;
                 // A new TrackingInfo is built from the fields of the node's tag instead of storing
                 // the tag itself. The SCR entries filled in below, however, are the SCRInfo
@@ -179,7 +179,7 @@ namespace XMLInfoBase.Data
                             return;
                         }
                         // A null entry never reaches this point, because of the return above.
-                        TrackingInfo version = (TrackingInfo)versions[vV];
+                        TrackingInfo version = versions[vV];
                         if (version != null)
                         {
 
@@ -313,7 +313,7 @@ namespace XMLInfoBase.Data
             htmlContent.Append("<h3><font color=\"#003399\"><b>Versions</b></font></h3>  ");
             for (int vI = 0; vI < versions.Length; vI++)
             {
-                TrackingInfo version = (TrackingInfo)versions[vI];
+                TrackingInfo version = versions[vI];
                 //test if it is the last tracking info
                 if (version == null)
                 {
@@ -387,7 +387,7 @@ namespace XMLInfoBase.Data
                     for (int i = 0; i < version.Scrs.Length; i++)
                     {
 
-                        SCRInfo scr = (SCRInfo)version.Scrs[i];
+                        SCRInfo scr = version.Scrs[i];
                         //test if it is the last tracking info
                         if (scr != null)
                         {
@@ -463,7 +463,7 @@ namespace XMLInfoBase.Data
             }
             for (int vI = 0; vI < versions.Length; vI++)
             {
-                TrackingInfo version = (TrackingInfo)versions[vI];
+                TrackingInfo version = versions[vI];
                 //test if it is the last tracking info
                 if (version == null)
                 {
@@ -524,7 +524,7 @@ namespace XMLInfoBase.Data
                         for (int i = 0; i < version.Scrs.Length; i++)
                         {
 
-                            SCRInfo scr = (SCRInfo)version.Scrs[i];
+                            SCRInfo scr = version.Scrs[i];
                             //test if it is the last tracking info
                             if (scr != null)
                             {
@@ -603,7 +603,7 @@ namespace XMLInfoBase.Data
             }
             for (int vI = 0; vI < versions.Length; vI++)
             {
-                TrackingInfo version = (TrackingInfo)versions[vI];
+                TrackingInfo version = versions[vI];
                 //test if it is the last tracking info
                 if (version == null)
                 {
@@ -662,7 +662,7 @@ namespace XMLInfoBase.Data
             }
             for (int vI = 0; vI < versions.Length; vI++)
             {
-                TrackingInfo version = (TrackingInfo)versions[vI];
+                TrackingInfo version = versions[vI];
                 //test if it is the last tracking info
                 if (version == null)
                 {
@@ -689,7 +689,7 @@ namespace XMLInfoBase.Data
                         for (int i = 0; i < version.Scrs.Length; i++)
                         {
 
-                            SCRInfo scr = (SCRInfo)version.Scrs[i];
+                            SCRInfo scr = version.Scrs[i];
                             //test if it is the last tracking info
                             if (scr != null)
                             {
@@ -750,7 +750,7 @@ namespace XMLInfoBase.Data
             }
             for (int vI = 0; vI < versions.Length; vI++)
             {
-                TrackingInfo version = (TrackingInfo)versions[vI];
+                TrackingInfo version = versions[vI];
                 //test if it is the last tracking info
                 if (version == null)
                 {
@@ -792,7 +792,7 @@ namespace XMLInfoBase.Data
                         for (int i = 0; i < version.Scrs.Length; i++)
                         {
 
-                            SCRInfo scr = (SCRInfo)version.Scrs[i];
+                            SCRInfo scr = version.Scrs[i];
                             //test if it is the last tracking info
                             if (scr != null)
                             {

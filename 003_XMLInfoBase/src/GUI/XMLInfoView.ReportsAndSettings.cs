@@ -116,7 +116,7 @@ namespace XMLInfoBase.GUI
 
         private void buttonSearchCss_Click(object sender, EventArgs e)
         {
-            buttonSearchCss.BackgroundImage = XMLInfoBase.Properties.Resources.OpenFolder;
+            buttonSearchCss.BackgroundImage = Resources.OpenFolder;
 
             if (textBoxFileNameCss.Text.Trim().Length > 0)
             {
@@ -136,12 +136,12 @@ namespace XMLInfoBase.GUI
                 XMLInfoPolicies.Instance.StyleSheet = textBoxFileNameCss.Text;
             }
 
-            buttonSearchCss.BackgroundImage = XMLInfoBase.Properties.Resources.ClosedFolder;
+            buttonSearchCss.BackgroundImage = Resources.ClosedFolder;
         }
 
         private void buttonSearchXslt_Click(object sender, EventArgs e)
         {
-            buttonSearchXslt.BackgroundImage = XMLInfoBase.Properties.Resources.OpenFolder;
+            buttonSearchXslt.BackgroundImage = Resources.OpenFolder;
 
             if (textBoxFileNameXslt.Text.Trim().Length > 0)
             {
@@ -161,7 +161,7 @@ namespace XMLInfoBase.GUI
                 XMLInfoPolicies.Instance.XsltFile = textBoxFileNameXslt.Text;
             }
 
-            buttonSearchXslt.BackgroundImage = XMLInfoBase.Properties.Resources.ClosedFolder;
+            buttonSearchXslt.BackgroundImage = Resources.ClosedFolder;
         }
 
         //Specifications Tab
@@ -577,7 +577,6 @@ namespace XMLInfoBase.GUI
             // The name the dialog offers; a cancelled dialog exports nothing.
             string fileName = "XmlInfoConfig.xml";
 
-            saveFileOutput.CheckFileExists = false;
             saveFileOutput.CheckFileExists = false;
             saveFileOutput.InitialDirectory = XMLInfoPolicies.Instance.LastSaveDir;
             saveFileOutput.Filter = "XML Files (*.xml)|*.xml";

@@ -479,7 +479,6 @@ namespace XMLInfoBase.GUI
         /// </summary>
         public void fillInFromTag()
         {
-            TrackingInfo ti = null;
             if (m_selectedNode.Name == "SCR")
             {
                 SCRInfo si = (SCRInfo)m_selectedNode.Tag;
@@ -495,7 +494,7 @@ namespace XMLInfoBase.GUI
             }
             else if (m_selectedNode.Name == "VERSION" || m_selectedNode.Name == "Start")
             {
-                ti = (TrackingInfo)m_selectedNode.Tag;
+                TrackingInfo ti = (TrackingInfo)m_selectedNode.Tag;
                 labelAuthorVersion.Text = ti.Author;
                 labelDateVersion.Text = ti.Date.ToLongDateString();
                 textBoxSpecDoc.Text = ti.SpecDocName;
@@ -674,8 +673,8 @@ namespace XMLInfoBase.GUI
         #region handle methods bound to events (GUI builder)
         private void textBoxInputDirectory_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Key code 13 is Enter, which starts the same folder browse as the search button.
-            if (e.KeyChar == 13)
+            // Enter starts the same folder browse as the search button.
+            if (e.KeyChar == (char)Keys.Enter)
                 buttonInputDirSearch_Click(sender, e);
         }
 
@@ -689,7 +688,7 @@ namespace XMLInfoBase.GUI
             {
                 // The proposed name is the last report folder joined with the criteria text, for
                 // example a folder "/out" and criteria "Weekly" give "/out/Weekly".
-                textBoxOutputFile.Text = Path.Combine(XMLInfoPolicies.Instance.LastReportPath, comboBoxCriteriaSelection.SelectedItem.ToString());
+                textBoxOutputFile.Text = Path.Combine(XMLInfoPolicies.Instance.LastReportPath, text);
                 XMLInfoPolicies.Instance.LastReportFileName = text;
             }
         }

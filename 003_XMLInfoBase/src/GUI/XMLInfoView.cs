@@ -231,7 +231,6 @@ namespace XMLInfoBase.GUI
 
 			setupData();
 			
-			m_paraminfo = new ParamInfo(); // blank
 			m_paraminfo = paramInfo; // this is the file to be opened
 			SetupGrids();
 			this.ClientSize = new System.Drawing.Size(tabControl.Right + 2, panel2.Bottom + 3);
@@ -269,7 +268,7 @@ namespace XMLInfoBase.GUI
 				fileToSerialise = new FileInfo(m_saveFileFullName);
 				this.Text = "Consistent XML Info: " + fileToSerialise.Name;
 
-				if (paramInfo.FileEmpty == (bool)false && paramInfo.FileExists == (bool)true && fileToSerialise.Exists)
+				if (!paramInfo.FileEmpty && paramInfo.FileExists && fileToSerialise.Exists)
 				{
 					try
 					{
@@ -423,7 +422,6 @@ namespace XMLInfoBase.GUI
 			DataGridViewCellStyle cellStyle = new DataGridViewCellStyle();
 			cellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 			cellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-			cellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
 
 			m_dataTableTabPages = new DataTable();
 
@@ -563,7 +561,6 @@ namespace XMLInfoBase.GUI
 				|| e.TabPage.Name == "Customer Support"
 				|| e.TabPage.Name == "Training"
 				|| e.TabPage.Name == "3rd Info"
-				|| e.TabPage.Name == "Legal"
 				|| e.TabPage.Name == "Legal")
 			{
                 return;

@@ -73,9 +73,7 @@ namespace XMLInfoBase.Utils {
             }
             try
             {
-                bResult = File.Exists(sDirName);
-                // Only this second check decides the result; the File.Exists value above is always
-                // overwritten, so a path naming a file returns false here.
+                // A path naming a file returns false here.
                 bResult = Directory.Exists(sDirName);
             }
             catch (Exception ex)
@@ -99,9 +97,7 @@ namespace XMLInfoBase.Utils {
             }
             try
             {
-                b_Result = Directory.Exists(sPathName);
-                // Only this second check decides the result; the Directory.Exists value above is
-                // always overwritten, so a path naming a folder returns false here.
+                // A path naming a folder returns false here.
                 b_Result = File.Exists(sPathName);
             }
             catch (Exception ex)

@@ -77,7 +77,6 @@ namespace XMLInfoBase.Utils
             // reference is dropped only when the list held at least one item.
             for (int i = m_objects.Count - 1; i >= 0; i--)
             {
-                object o = m_objects[i];
                 m_objects.RemoveAt(i);
                 m_page = null;
             }

@@ -39,8 +39,7 @@ namespace XMLInfoBase.Utils
         void Disable(int pageIndex)
         {
             // ElementAt throws for an index out of range before anything is removed.
-            TabPageInfo t = m_pages.ElementAt(pageIndex);
-            t.Disable(); 
+            m_pages.ElementAt(pageIndex).Disable();
             // The record's objects are cleared first and then the record is removed, so later
             // indexes shift down by one.
             m_pages.RemoveAt(pageIndex);

@@ -66,7 +66,7 @@ namespace XMLInfoBase.Utils
             {
                 if( m_instance == null )
                 {
-                    XMLInfoPolicies loader = new XMLInfoPolicies();//this instantiate the singletone
+                    new XMLInfoPolicies();//this instantiate the singletone
                 }
                 return m_instance;
             }
@@ -362,44 +362,31 @@ namespace XMLInfoBase.Utils
 
             LastSaveDir = Settings.Default.LastSaveDir.Length > 0 ? Settings.Default.LastSaveDir : "C:\\Projects";
             LastMultiDir = Settings.Default.LastMultiDir.Length > 0 ? Settings.Default.LastMultiDir : "C:\\Projects";
-            string maxNumberOfVersionsMemo = Settings.Default.MaxNumberOfVersions.Length > 0 ? Settings.Default.MaxNumberOfVersions : "24";
-            m_maxNumberOfVersion = int.Parse(maxNumberOfVersionsMemo);
+            m_maxNumberOfVersion = int.Parse(Settings.Default.MaxNumberOfVersions.Length > 0 ? Settings.Default.MaxNumberOfVersions : "24");
 
-            string maxConfigItemsMemo = Settings.Default.MaxConfigItems.Length > 0 ? Settings.Default.MaxConfigItems : "24";
-            m_maxConfigurationItems = int.Parse(maxConfigItemsMemo);
+            m_maxConfigurationItems = int.Parse(Settings.Default.MaxConfigItems.Length > 0 ? Settings.Default.MaxConfigItems : "24");
 
-            string maxSetupPresetupItemsMemo = Settings.Default.MaxSetupPresetupItems.Length > 0 ? Settings.Default.MaxSetupPresetupItems : "24";
-            m_maxSetupPresetupItems = int.Parse(maxSetupPresetupItemsMemo);
+            m_maxSetupPresetupItems = int.Parse(Settings.Default.MaxSetupPresetupItems.Length > 0 ? Settings.Default.MaxSetupPresetupItems : "24");
 
-            string maxSCRsPerVersionMemo = Settings.Default.MaxSCRsPerVersion.Length > 0 ? Settings.Default.MaxSCRsPerVersion : "24";
-            m_maxSCRsPerVersion = int.Parse(maxSCRsPerVersionMemo);
+            m_maxSCRsPerVersion = int.Parse(Settings.Default.MaxSCRsPerVersion.Length > 0 ? Settings.Default.MaxSCRsPerVersion : "24");
 
-            string maxNumberOfDeliverablesMemo = Settings.Default.MaxNumberOfDeliverables.Length > 0 ? Settings.Default.MaxNumberOfDeliverables : "24";
-            m_maxNumberOfDeliverables = int.Parse(maxNumberOfDeliverablesMemo);
+            m_maxNumberOfDeliverables = int.Parse(Settings.Default.MaxNumberOfDeliverables.Length > 0 ? Settings.Default.MaxNumberOfDeliverables : "24");
 
-            string maxNumberOfRequirementsMemo = Settings.Default.MaxNumberOfRequirements.Length > 0 ? Settings.Default.MaxNumberOfRequirements : "12";
-            m_maxNumberOfRequirements = int.Parse(maxNumberOfRequirementsMemo);
+            m_maxNumberOfRequirements = int.Parse(Settings.Default.MaxNumberOfRequirements.Length > 0 ? Settings.Default.MaxNumberOfRequirements : "12");
 
-            string styleSheetMemo = Settings.Default.StyleSheetName.Length > 0 ? Settings.Default.StyleSheetName : "stylesheet.css";
-            m_styleSheet = styleSheetMemo;
+            m_styleSheet = Settings.Default.StyleSheetName.Length > 0 ? Settings.Default.StyleSheetName : "stylesheet.css";
 
-            string xsltMemo = Settings.Default.XsltFileName.Length > 0 ? Settings.Default.XsltFileName : "";
-            m_xsltFile = xsltMemo;
+            m_xsltFile = Settings.Default.XsltFileName.Length > 0 ? Settings.Default.XsltFileName : "";
 
-            string settingsFileMemo = Settings.Default.SettingsFile.Length > 0 ? Settings.Default.SettingsFile : "XmlInfo-Settings.xml";
-            m_settingsFile = settingsFileMemo;
+            m_settingsFile = Settings.Default.SettingsFile.Length > 0 ? Settings.Default.SettingsFile : "XmlInfo-Settings.xml";
 
-            string lastReportFileNameMemo = Settings.Default.LastReportFileName.Length > 0 ? Settings.Default.LastReportFileName : "Report.html";
-            m_lastReportFileName = lastReportFileNameMemo;
+            m_lastReportFileName = Settings.Default.LastReportFileName.Length > 0 ? Settings.Default.LastReportFileName : "Report.html";
 
-            string lastReportPathMemo = Settings.Default.LastReportPath.Length > 0 ? Settings.Default.LastReportPath : "C:\\Projects";
-            m_lastReportPath = lastReportPathMemo;
+            m_lastReportPath = Settings.Default.LastReportPath.Length > 0 ? Settings.Default.LastReportPath : "C:\\Projects";
 
-            string lastReportCriteriaMemo = Settings.Default.LastReportCriteria.Length > 0 ? Settings.Default.LastReportCriteria : "";
-            m_lastReportCriteria = lastReportCriteriaMemo;
+            m_lastReportCriteria = Settings.Default.LastReportCriteria.Length > 0 ? Settings.Default.LastReportCriteria : "";
 
-            string rootFilenameMemo = Settings.Default.RootFilename.Length > 0 ? Settings.Default.RootFilename : "Readdmme";
-            m_rootFilename = rootFilenameMemo;
+            m_rootFilename = Settings.Default.RootFilename.Length > 0 ? Settings.Default.RootFilename : "Readdmme";
 
             m_ReuseLastMulyiDirectory = Settings.Default.ReuseLastMulyiDirectory.Length > 0 ? string.Equals(Settings.Default.ReuseLastMulyiDirectory, "true", StringComparison.OrdinalIgnoreCase) : false;
 
