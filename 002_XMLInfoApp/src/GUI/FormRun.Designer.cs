@@ -35,8 +35,8 @@ namespace XMLInfoApp.GUI
         private TextBox textBoxInfo;
         private Button buttonShowFileExplorer;
         private TextBox textBoxFilePath;
-        private Button button3;
-        private Button button2;
+        private Button buttonExit;
+        private Button buttonCreateNew;
         private Button buttonUseIt;
         private OpenFileDialog openFileDialog;
         private ToolTip toolTip;
@@ -81,8 +81,8 @@ namespace XMLInfoApp.GUI
             this.textBoxInfo = new TextBox();
             this.buttonShowFileExplorer = new Button();
             this.textBoxFilePath = new TextBox();
-            this.button3 = new Button();
-            this.button2 = new Button();
+            this.buttonExit = new Button();
+            this.buttonCreateNew = new Button();
             this.buttonUseIt = new Button();
             this.openFileDialog = new OpenFileDialog();
             this.toolTip = new ToolTip(this.components);
@@ -258,8 +258,8 @@ namespace XMLInfoApp.GUI
             this.panelFileSelect.Controls.Add(this.textBoxInfo);
             this.panelFileSelect.Controls.Add(this.buttonShowFileExplorer);
             this.panelFileSelect.Controls.Add(this.textBoxFilePath);
-            this.panelFileSelect.Controls.Add(this.button3);
-            this.panelFileSelect.Controls.Add(this.button2);
+            this.panelFileSelect.Controls.Add(this.buttonExit);
+            this.panelFileSelect.Controls.Add(this.buttonCreateNew);
             this.panelFileSelect.Controls.Add(this.buttonUseIt);
             this.panelFileSelect.Location = new System.Drawing.Point(-4, -9);
             this.panelFileSelect.Name = "panelFileSelect";
@@ -302,26 +302,26 @@ namespace XMLInfoApp.GUI
             this.textBoxFilePath.TabIndex = 10;
             this.toolTip.SetToolTip(this.textBoxFilePath, "File to use.");
             // 
-            // button3
+            // buttonExit
             // 
-            this.button3.Location = new System.Drawing.Point(443, 53);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(56, 23);
-            this.button3.TabIndex = 9;
-            this.button3.Text = "Exit";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new EventHandler(this.buttonExit_Click);
+            this.buttonExit.Location = new System.Drawing.Point(443, 53);
+            this.buttonExit.Name = "buttonExit";
+            this.buttonExit.Size = new System.Drawing.Size(56, 23);
+            this.buttonExit.TabIndex = 9;
+            this.buttonExit.Text = "Exit";
+            this.buttonExit.UseVisualStyleBackColor = true;
+            this.buttonExit.Click += new EventHandler(this.buttonExit_Click);
             // 
-            // button2
+            // buttonCreateNew
             // 
-            this.button2.Location = new System.Drawing.Point(367, 53);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(56, 23);
-            this.button2.TabIndex = 8;
-            this.button2.Text = "New File";
-            this.toolTip.SetToolTip(this.button2, "Create a new file.");
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new EventHandler(this.buttonCreateNew_Click);
+            this.buttonCreateNew.Location = new System.Drawing.Point(367, 53);
+            this.buttonCreateNew.Name = "buttonCreateNew";
+            this.buttonCreateNew.Size = new System.Drawing.Size(56, 23);
+            this.buttonCreateNew.TabIndex = 8;
+            this.buttonCreateNew.Text = "New File";
+            this.toolTip.SetToolTip(this.buttonCreateNew, "Create a new file.");
+            this.buttonCreateNew.UseVisualStyleBackColor = true;
+            this.buttonCreateNew.Click += new EventHandler(this.buttonCreateNew_Click);
             // 
             // buttonUseIt
             // 
